@@ -1,0 +1,7 @@
+namespace ValreVik.Dependency
+{
+	public enum FileDialogSourceType {
+		Camera,
+		PhotoLibrary
+	}
+}

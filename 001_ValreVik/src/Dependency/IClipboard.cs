@@ -1,0 +1,8 @@
+namespace ValreVik.Dependency
+{
+	public interface IClipboard
+	{
+		void SetText(string content);
+		string GetText();
+	}
+}

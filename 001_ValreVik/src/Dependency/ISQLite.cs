@@ -1,0 +1,9 @@
+using SQLite.Net;
+
+namespace ValreVik.Dependency
+{
+	public interface ISQLite
+	{
+		SQLiteConnection GetConnection();
+	}
+}

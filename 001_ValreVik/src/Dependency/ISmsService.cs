@@ -1,0 +1,7 @@
+namespace ValreVik.Dependency
+{
+	public interface ISmsService
+	{
+		void SendSms(string phone, string content);
+	}
+}

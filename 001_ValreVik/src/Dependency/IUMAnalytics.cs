@@ -1,0 +1,11 @@
+namespace ValreVik.Dependency
+{
+	public interface IUMAnalytics
+	{
+		void OnResume();
+		void OnPause();
+
+		void Update();
+		void ForceUpdate();
+	}
+}

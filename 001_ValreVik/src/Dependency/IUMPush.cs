@@ -1,0 +1,7 @@
+namespace ValreVik.Dependency
+{
+	public interface IUMPush
+	{
+		string GetDeviceToken();
+	}
+}

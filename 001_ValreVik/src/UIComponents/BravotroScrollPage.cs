@@ -1,0 +1,25 @@
+using System.Collections.Generic;
+
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+using System.Runtime.CompilerServices;
+using ValreVik.Assets;
+
+namespace ValreVik.UIComponents
+{
+	public interface IMyScrollingPage 
+	{
+		List<View> PageList { get; set; }
+		View CurrentPage { get; set; }
+
+		void NavigationTo(int index);
+		
+		View CurrentView{get;}
+	}
+
+	public enum ViewContentAspect {
+		Fill, 
+		Normal
+	}
+}

@@ -1,0 +1,14 @@
+using System;
+
+namespace ValreVik.UIComponents
+{
+	public enum DisplayType {
+		Single, Loop, Random
+	}
+
+	public enum FontStyle {
+        Default,
+		CrossLine, 	// 中划线
+		UnderLine	// 下划线
+	}
+}

@@ -1,0 +1,7 @@
+namespace ValreVik.UIComponents
+{
+    public interface IFastCellCache
+    {
+        void FlushAllCaches();
+    }
+}

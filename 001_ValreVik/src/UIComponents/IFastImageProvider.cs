@@ -1,0 +1,9 @@
+using System;
+
+namespace ValreVik.UIComponents
+{
+    public interface IFastImageProvider
+    {
+        void SetImageUrl(String imageUrl);
+    }
+}

@@ -1,0 +1,14 @@
+using Xamarin.Forms;
+using ValreVik.UIComponents;
+using Cynovio.Syledex.AppModel;
+using ValreVik.UIMore;
+
+namespace ValreVik.UIShop
+{
+    /// <summary>
+    /// 预览店铺
+    /// </summary>
+    public class PreviewShopPage : WebPage
+    {
+    }
+}

@@ -1,0 +1,33 @@
+using System;
+using Xamarin.Forms;
+using System.Runtime.CompilerServices;
+using ValreVik.Models;
+using ValreVik.DBase;
+using ValreVik.UIComponents;
+using ValreVik.UIEditProduct;
+using ValreVik.Helper;
+
+namespace ValreVik.UIShop
+{
+    public class ShopProductMngPage : WebPage
+    {
+        #region 构造函数
+
+        public ShopProductMngPage()
+			: base(new AppUrl("/Agent/Product"), true)
+        {
+            #region Header
+   
+            var leftBackButton = avr.GetBackButton();
+            leftBackButton.OnClick(async () =>
+            {
+                MessagingCenter.Send(this, "ShopProductMng");
+                await this.Navigation.PopAsync();
+            });
+
+            #endregion
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,22 @@
+using Xamarin.Forms.Platform.Android;
+using Xamarin.Forms;
+using ValreVik.UIComponents;
+using ValreVik.Droid.Renderers;
+
+namespace ValreVik.Droid.Renderers
+{
+    public class XListViewRenderer : ListViewRenderer
+    {
+        protected override void OnElementChanged(ElementChangedEventArgs<ListView> e)
+        {
+            base.OnElementChanged(e);
+            if (Control != null && e.NewElement != null)
+            {
+                var listview = e.NewElement as XListView;
+                listview.ScrollTop += (s, args) => { Control.SetSelection(0); };
+            }
+        }
+
+    }
+
+}
