@@ -57,6 +57,21 @@ namespace Cynovio.Syledex.AppModel
         ERROR_Step2 = 1301,
         ERROR_Step3 = 1302,
         ERROR_Step4 = 1303,
-        ERROR_Step5 = 1304
+        ERROR_Step5 = 1304,
+
+        /// <summary>
+        /// 注册流程状态
+        /// </summary>
+        账户已注册未报名 = ERROR_Step1,
+        账户异常 = ERROR_Step2,
+        已报名待审 = ERROR_Step3,
+        已报名已审核 = ERROR_Step4,
+
+        /// <summary>
+        /// 登录: 未报名 / 报名待审 / 审核未通过
+        /// </summary>
+        LoginPhoneNotAuditYD = 1400,
+        LoginPhoneNotPassYD = 1401,
+        LoginPhoneNotPassAdmin = 1402
     }
 }

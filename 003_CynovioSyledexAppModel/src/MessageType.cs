@@ -5,5 +5,8 @@ namespace Cynovio.Syledex.AppModel
         Summary = 1,
         Image_Text = 2,
         LinkUrl = 3,
+        Nomal = Summary,
+        LinkPage = LinkUrl,
+        Url = LinkUrl,
     }
 }

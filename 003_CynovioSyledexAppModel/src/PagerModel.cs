@@ -7,6 +7,27 @@ namespace Cynovio.Syledex.AppModel
     /// <summary>
     /// 分页模型
     /// </summary>
+    public class PagerModel<T>
+    {
+        /// <summary>
+        /// 当前页数据
+        /// </summary>
+        public T Data { get; set; }
+
+        /// <summary>
+        /// 是否还有下一页
+        /// </summary>
+        public bool HasMore { get; set; }
+
+        /// <summary>
+        /// 总条数
+        /// </summary>
+        public int TotalCount { get; set; }
+    }
+
+    /// <summary>
+    /// 分页模型
+    /// </summary>
     public class PagerModel<T, T1> : PagerModel<T>
     {
         /// <summary>
