@@ -132,7 +132,7 @@ public static class ExtTools
     /// <summary>
     /// 匿名字符串
     /// </summary>
-    public static string GetAnonymity(string name)
+    public static string GetAnonymity(this string name)
     {
         if (string.IsNullOrWhiteSpace(name))
             return "";

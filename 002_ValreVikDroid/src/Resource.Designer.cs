@@ -148,11 +148,17 @@ namespace ValreVik.Droid {
         
         public class Drawable {
             
+            // aapt resource value: 0x7f0200b3
+            public const int RedCircle = 2130837683;
+            
             // aapt resource value: 0x7f020000
             public const int corner_view = 2130837504;
             
             // aapt resource value: 0x7f020001
             public const int icon = 2130837505;
+            
+            // aapt resource value: 0x7f0200b4
+            public const int pic_defult1 = 2130837684;
             
             // aapt resource value: 0x7f020002
             public const int placeholder = 2130837506;
@@ -1205,6 +1211,12 @@ namespace ValreVik.Droid {
             // aapt resource value: 0x7f0a0063
             public const int umeng_xp_ScrollView = 2131361891;
             
+            // aapt resource value: 0x7f0a00ab
+            public const int viewGroup = 2131361963;
+            
+            // aapt resource value: 0x7f0a00ac
+            public const int vp = 2131361964;
+            
             // aapt resource value: 0x7f0a006c
             public const int webView = 2131361900;
             
@@ -1217,6 +1229,9 @@ namespace ValreVik.Droid {
         }
         
         public class Layout {
+            
+            // aapt resource value: 0x7f030029
+            public const int MyViewPager = 2130903081;
             
             // aapt resource value: 0x7f030000
             public const int PictureRollingLayout = 2130903040;

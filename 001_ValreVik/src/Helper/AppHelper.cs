@@ -1,6 +1,5 @@
 using ValreVik.Models;
 using ValreVik.UIComponents;
-using Cynovio.Syledex.AppModel.Enums;
 using System;
 using System.Threading.Tasks;
 

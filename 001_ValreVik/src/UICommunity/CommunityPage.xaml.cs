@@ -7,13 +7,11 @@ using ValreVik.Dependency;
 using ValreVik.Helper;
 using ValreVik.Models;
 using ValreVik.UIComponents;
-using BravotroTools;
 using Cynovio.Syledex.AppModel;
 using Cynovio.Syledex.AppModel.PageModel;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Color = Xamarin.Forms.Color;
-using D = ValreVik.CLBus;
 
 namespace ValreVik.UICommunity
 {

@@ -4,7 +4,6 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Text.RegularExpressions;
 using Xamarin.Forms;
-using D = Xamarin.Forms;
 using AppModel = Cynovio.Syledex.AppModel;
 using ValreVik.Models;
 using ValreVik.UIComponents;
@@ -13,6 +12,7 @@ using System.Threading.Tasks;
 
 namespace ValreVik.UICommunity
 {
+    using D = Xamarin.Forms;
     public partial class PostDetailPage : PageBase
     {
         private int pageIndex = 1;
@@ -541,7 +541,7 @@ namespace ValreVik.UICommunity
                 //创建一个弹出窗体
                 perviewImagePopup = new Popup(mAbsoluteLayout, replyStackLayout, true, false);
                 mAbsoluteLayout.Children.Remove(replyStackLayout);
-                replyStackLayout.WidthRequest = D.Device.GetDisplayWidth();
+                replyStackLayout.WidthRequest = global::D.Device.GetDisplayWidth();
                 replyStackLayout.IsVisible = false;
                 perviewImagePopup.Position = new D.Point(0, 0);
                 perviewImagePopup.Opacity = 0.3;
@@ -549,7 +549,7 @@ namespace ValreVik.UICommunity
                 await Task.Delay(1);
 
                 //滑动回复Popup布局
-                var displayheight = D.Device.GetDisplayHeight();
+                var displayheight = global::D.Device.GetDisplayHeight();
                 replyStackLayout.TranslationY = displayheight;
                 var toy = displayheight - pbHeight;
                 replyStackLayout.IsVisible = true;
@@ -592,7 +592,7 @@ namespace ValreVik.UICommunity
             //创建一个弹出窗体
             perviewImagePopup = new Popup(mAbsoluteLayout, CopyStackLayout, true, false);
             mAbsoluteLayout.Children.Remove(CopyStackLayout);
-            CopyStackLayout.WidthRequest = D.Device.GetDisplayWidth();
+            CopyStackLayout.WidthRequest = global::D.Device.GetDisplayWidth();
             CopyStackLayout.IsVisible = false;
             perviewImagePopup.Position = new D.Point(0, 0);
             perviewImagePopup.Opacity = 0.3;
@@ -608,7 +608,7 @@ namespace ValreVik.UICommunity
         /// <param name="sl"></param>
         private async void ShowSavePanel(D.StackLayout sl)
         {
-            var displayheight = D.Device.GetDisplayHeight();
+            var displayheight = global::D.Device.GetDisplayHeight();
             sl.TranslationY = displayheight;
             var toy = displayheight - 120;
             sl.IsVisible = true;
@@ -632,7 +632,7 @@ namespace ValreVik.UICommunity
         {
             try
             {
-                D.Clipboard.SetText(CopyTextContent);
+                global::D.Clipboard.SetText(CopyTextContent);
                 DisplayAnimation("复制成功");
             }
             catch

@@ -4,7 +4,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 using System.Runtime.CompilerServices;
-using ValreVik.Assets;
 
 namespace ValreVik.UIComponents
 {

@@ -9,6 +9,7 @@ namespace ValreVik.UIComponents
 	public enum FontStyle {
         Default,
 		CrossLine, 	// 中划线
+		StrikethroughText = CrossLine,	// 删除线（即中划线）
 		UnderLine	// 下划线
 	}
 }

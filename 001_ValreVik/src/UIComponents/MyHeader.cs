@@ -63,7 +63,7 @@ namespace ValreVik.UIComponents
         /// <summary>
         /// 显示自定义的右侧按钮
         /// </summary>
-        public void SetRightButton(Label button)
+        public void SetRightButton(Label button = null)
         {
             if (button == null && RightButton != null)
             {

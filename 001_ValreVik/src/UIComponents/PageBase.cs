@@ -2,8 +2,7 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using ValreVik.UIPartial;
-using D;
-using Cynovio.Syledex.AppModel.Product;
+using static D;
 using Xamarin.Forms;
 using ValreVik.Dependency;
 using ValreVik.Models;
@@ -125,6 +124,9 @@ namespace ValreVik.UIComponents
 			LblMsg.TranslateTo(LblMsg.TranslationX, height * 0.35, 250, Easing.CubicIn);
 			Device.StartTimer(new TimeSpan(0, 0, WaitTime), () => LblMsg.IsVisible = false);
 		}
+		public void DisplayBubble(string msg, BubbleMsg type) { DisplayBubble(msg); }
+		public void DisplayBubble(string msg, ToastPosition position) { DisplayBubble(msg); }
+		protected Task PushAsync(Page page) { return Navigation.PushAsyncExt(page); }
 
 		protected void RegistShareItemValidateAction(SharePanel SharePanel)
 		{

@@ -4,7 +4,6 @@ using System.Net.Http;
 
 using Cynovio.Syledex.AppModel;
 using Xamarin.Forms;
-using ValreVik.UICommon;
 using ValreVik.UIComponents;
 using ValreVik.Models;
 using ValreVik.UIPartial;

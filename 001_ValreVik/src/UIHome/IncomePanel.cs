@@ -3,13 +3,9 @@ using System;
 using System.Collections.Generic;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
-using XExtends = Cynovio.Syledex.AppModel.Extentions;
-using HttpTools = ValreVik.Models.HttpTools;
 using ValreVik.Models;
-using ValreVik.Common;
 using ValreVik.UIComponents;
 using ValreVik.UIShop;
-using D = Cynovio.Syledex.AppModel.DisplayUtils;
 using ValreVik.Views;
 
 namespace ValreVik.UIHome

@@ -1,10 +1,4 @@
-using ValreVik.CommentCommon._BravotroModels;
-using ValreVik.UIHome.NewHomePage;
-using ValreVik.UIHome.NewHomePage.HomePageIndex;
-using ValreVik.UITips;
-using Cynovio.Syledex.AppModel.Json;
 using Xamarin.Forms;
-using static ValreVik.UIHome.MainPage_new;
 
 namespace ValreVik.UIHome
 {

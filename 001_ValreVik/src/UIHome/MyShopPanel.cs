@@ -1,9 +1,7 @@
 using ValreVik.Models;
 using ValreVik.UIComponents;
-using ValreVik.UIMemberCenter;
 using ValreVik.UIShop;
-using ValreVik.UISlideMenus;
-using D;
+using static D;
 using Cynovio.Syledex.AppModel;
 using Cynovio.Syledex.AppModel.PageModel;
 using System;

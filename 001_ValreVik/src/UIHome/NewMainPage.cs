@@ -7,10 +7,9 @@ using ValreVik.UIComponents;
 using Cynovio.Syledex.AppModel;
 using Cynovio.Syledex.AppModel.PageModel;
 using Xamarin.Forms;
-using D;
+using static D;
 using ValreVik.UIHome;
 using ValreVik.UIPartial;
-using ValreVik.UITaoCode;
 
 namespace ValreVik.UIHome
 {

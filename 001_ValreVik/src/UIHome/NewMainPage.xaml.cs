@@ -8,7 +8,6 @@ using ValreVik.Models;
 using ValreVik.UIComponents;
 using ValreVik.UICommunity;
 using ValreVik.UIPartial;
-using ValreVik.UIPrivate.MyZone;
 using Cynovio.Syledex.AppModel;
 using Cynovio.Syledex.AppModel.PageModel;
 using Xamarin.Forms;

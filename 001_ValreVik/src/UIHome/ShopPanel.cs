@@ -6,11 +6,8 @@ using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 using ValreVik.Helper;
-using ValreVik.Service;
 using ValreVik.UIComponents;
-using ValreVik.UIComponents.ObjectItem;
 using ValreVik.UIShop;
-using ValreVik.Models.AppModel.Constants;
 
 namespace ValreVik.UIHome
 {

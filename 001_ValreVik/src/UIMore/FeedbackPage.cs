@@ -1,4 +1,3 @@
-using ValreVik.Controllers;
 using ValreVik.UIComponents;
 using System;
 using System.Collections.Generic;

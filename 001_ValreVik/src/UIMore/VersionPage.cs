@@ -1,7 +1,5 @@
 using System;
 using ValreVik.Models;
-using ValreVik.Partial;
-using ValreVik.Services;
 using ValreVik.UIComponents;
 using Cynovio.Syledex.AppModel;
 using Xamarin.Forms;

@@ -1,4 +1,3 @@
-using D = ValreVik.XLabs.Forms.Services.DeviceCompact;
 using Cynovio.Syledex.AppModel;
 using System;
 using System.Collections.Generic;

@@ -2,7 +2,6 @@ using System;
 using ValreVik.UIComponents;
 using Xamarin.Forms;
 using ValreVik.Models;
-using ValreVik.Utils;
 
 namespace ValreVik.UIShop
 {

@@ -10,5 +10,6 @@ namespace ValreVik.UIShop
     /// </summary>
     public class PreviewShopPage : WebPage
     {
+        public PreviewShopPage(AgentShop shop) : base(new Models.AppUrl("/s/" + shop.AgentUserId)) { }
     }
 }

@@ -6,7 +6,6 @@ using ValreVik.UIPartial;
 using Xamarin.Forms;
 using Cynovio.Syledex.AppModel;
 using ValreVik.Models;
-using ModernHttpClient;
 using ValreVik.Dependency;
 
 namespace ValreVik.UIShop

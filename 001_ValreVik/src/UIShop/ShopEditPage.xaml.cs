@@ -104,7 +104,7 @@ namespace ValreVik.UIShop
                     Xamarin.Forms.DependencyService.Get<Dependency.IImageService>().Load(path, async (data) =>
                     {
                         var Result = await HttpTools.UploadFile(new Models.AppUrl("/upload/uploadshoplogo"), data);
-                        var imageResult = Parse.JsonHelper.Deserialize<ResultBase<string>>(Result);
+                        var imageResult = JsonHelper.Deserialize<ResultBase<string>>(Result);
                         if (imageResult != null && !string.IsNullOrEmpty(imageResult.data))
                         {
                             Device.BeginInvokeOnMainThread(() =>
@@ -141,7 +141,7 @@ namespace ValreVik.UIShop
                     Xamarin.Forms.DependencyService.Get<Dependency.IImageService>().Load(path, async (data) =>
                     {
                         var Result = await HttpTools.UploadFile(new Models.AppUrl("/upload/uploadshopbanner"), data);
-                        var imageResult = Parse.JsonHelper.Deserialize<ResultBase<string>>(Result);
+                        var imageResult = JsonHelper.Deserialize<ResultBase<string>>(Result);
                         if (imageResult != null && !string.IsNullOrEmpty(imageResult.data))
                         {
                             Device.BeginInvokeOnMainThread(() =>

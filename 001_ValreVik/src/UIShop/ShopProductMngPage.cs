@@ -2,9 +2,7 @@ using System;
 using Xamarin.Forms;
 using System.Runtime.CompilerServices;
 using ValreVik.Models;
-using ValreVik.DBase;
 using ValreVik.UIComponents;
-using ValreVik.UIEditProduct;
 using ValreVik.Helper;
 
 namespace ValreVik.UIShop

@@ -1,7 +1,6 @@
 using System;
 using Xamarin.Forms;
 using ValreVik.UIHome;
-using ValreVik.UIDialog;
 using ValreVik.UIComponents;
 using ValreVik.Helper;
 using ValreVik.Dependency;

@@ -1,7 +1,6 @@
 using System;
 using ValreVik.UIComponents;
 using ValreVik.UIDelivery;
-using ValreVik.Utils;
 using Xamarin.Forms;
 
 namespace ValreVik.UIShopCart

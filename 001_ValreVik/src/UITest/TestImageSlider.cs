@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Xamarin.Forms;
-using ValreVik.UIExtentions;
 using ValreVik.UIHome;
 using ValreVik.UIComponents;
 

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ValreVik.UIExtentions;
+using static ValreVik.UITest.TabButton;
 using Xamarin.Forms;
 using ValreVik.UIHome;
 

@@ -8,7 +8,6 @@ using ValreVik.Helper;
 using ValreVik.UIPartial;
 using ValreVik.UIComponents;
 using ValreVik.UICommunity;
-using ValreVik.BravotroService;
 
 namespace ValreVik.Views
 {

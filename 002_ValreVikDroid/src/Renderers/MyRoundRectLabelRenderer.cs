@@ -10,9 +10,10 @@ using Xamarin.Forms.Platform.Android;
 using ValreVik.UIComponents;
 
 using ValreVik.Droid;
-using ValreVik.Model;
+using ValreVik.Models;
 using System.ComponentModel;
 
+[assembly: ExportRenderer(typeof(CircularLabel), typeof(MyRoundRectLabelRenderer))]
 namespace ValreVik.Droid.Renderers
 {
     public class MyRoundRectLabelRenderer : LabelRenderer

@@ -4,6 +4,7 @@ using ValreVik.Droid.Renderers;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ExportRenderer(typeof(Xamarin.Forms.SearchBar), typeof(MySearchBarRenderer))]
 namespace ValreVik.Droid.Renderers
 {
     public class MySearchBarRenderer : SearchBarRenderer

@@ -13,6 +13,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using ValreVik.UIComponents;
 
+[assembly: ExportRenderer(typeof(XWebView), typeof(MyWebViewRenderer))]
 namespace ValreVik.Droid.Renderers
 {
     public class MyWebViewRenderer : WebViewRenderer

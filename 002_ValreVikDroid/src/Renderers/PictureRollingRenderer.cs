@@ -16,6 +16,7 @@ using Xamarin.Forms.Platform.Android;
 using ValreVik.UIComponents;
 using MonoDroidToolkit.ImageLoader;
 
+[assembly: ExportRenderer(typeof(PictureRolling), typeof(PictureRollingRenderer))]
 namespace ValreVik.Droid.Renderers
 {
     public class PictureRollingRenderer : ViewRenderer<Xamarin.Forms.View, FrameLayout>

@@ -6,6 +6,7 @@ using Xamarin.Forms.Platform.Android;
 using ValreVik.UIComponents;
 using ValreVik.Droid.Renderers;
 
+[assembly: ExportRenderer(typeof(XEditor), typeof(XEditorRenderer))]
 namespace ValreVik.Droid.Renderers
 {
     public class XEditorRenderer : EditorRenderer

@@ -6,6 +6,7 @@ using ValreVik.Droid.Renderers;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using ValreVik.UIComponents;
+[assembly: ExportRenderer(typeof(XEntry), typeof(XEntryRenderer))]
 namespace ValreVik.Droid.Renderers
 {
     public class XEntryRenderer : EntryRenderer

@@ -3,6 +3,7 @@ using Xamarin.Forms;
 using ValreVik.UIComponents;
 using ValreVik.Droid.Renderers;
 
+[assembly: ExportRenderer(typeof(XListView), typeof(XListViewRenderer))]
 namespace ValreVik.Droid.Renderers
 {
     public class XListViewRenderer : ListViewRenderer

@@ -7,6 +7,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using ValreVik.UIComponents;
 
+[assembly: ExportRenderer(typeof(XPicker), typeof(XPickerRenderer))]
 namespace ValreVik.Droid.Renderers
 {
     public class XPickerRenderer : PickerRenderer

@@ -5,6 +5,7 @@ using Android.Views;
 using Android.Widget;
 using ValreVik.Droid.Droid.Renderers;
 
+[assembly: ExportRenderer(typeof(XScrollView), typeof(XScrollViewRenderer))]
 namespace ValreVik.Droid.Droid.Renderers
 {
     public class XScrollViewRenderer : ScrollViewRenderer

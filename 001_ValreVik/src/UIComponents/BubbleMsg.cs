@@ -1,0 +1,10 @@
+namespace ValreVik.UIComponents
+{
+	/// <summary>
+	/// 气泡提示的类型
+	/// </summary>
+	public enum BubbleMsg
+	{
+		Error
+	}
+}
