@@ -89,21 +89,9 @@ namespace ValreVik.Example
             return e;
         }
 
-        // 点击落在最近的能响应点击的元素上
         public void Tap(string key)
         {
-            var e = Need(key);
-            for (var t = e; t != null; t = t.Parent)
-            {
-                var v = t as View;
-                if (t is Button || t is Cell || (v != null && v.GestureRecognizers.Count > 0) || t.Parent is ListView)
-                {
-                    StandIn.Tap(t);
-                    Settle();
-                    return;
-                }
-            }
-            StandIn.Tap(e);
+            StandIn.Tap(Need(key));
             Settle();
         }
 
@@ -164,14 +152,18 @@ namespace ValreVik.Example
 
         public void Pick(string file)
         {
-            Activity.PickResult(file);
+            var picked = new Intent { Data = Android.Net.Uri.FromFile(new Java.IO.File(file)) };
+            if (!new Instrumentation().SendActivityResult(Activity, Result.Ok, picked))
+                throw new InvalidOperationException("没有打开的相册");
             Settle();
         }
 
-        public void Back()
+        // 返回键; 没有页面接住时应用关闭
+        public bool Back()
         {
             Activity.OnBackPressed();
             Settle();
+            return !Activity.IsFinishing;
         }
 
         public string Render()

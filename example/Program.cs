@@ -38,7 +38,10 @@ namespace ValreVik.Example
                         case "answer": app.Answer(rest); break;
                         case "open": app.Open(rest); break;
                         case "pick": app.Pick(rest); break;
-                        case "back": app.Back(); break;
+                        case "back":
+                            if (!app.Back())
+                                return 0;
+                            break;
                         case "show": app.Settle(); break;
                         case "quit": return 0;
                         case "": continue;

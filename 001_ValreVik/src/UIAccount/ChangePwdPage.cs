@@ -253,8 +253,8 @@ namespace ValreVik.UIAccount
                 HorizontalOptions = LayoutOptions.FillAndExpand,
                 TextColor = MainPageFontColor,
                 BorderWidth = 1,
-                BorderRadius = PageBase.DefaultButtonBorderRadius,
-                BorderColor = PageBase.MainPageBorderColor
+                BorderRadius = DefaultButtonBorderRadius,
+                BorderColor = MainPageBorderColor
             };
 
             this.BtnGetAuthCode.Clicked += BtnGetAuthCode_Clicked;
@@ -264,10 +264,10 @@ namespace ValreVik.UIAccount
             {
                 Text = "提交",
                 TextColor = Color.White,
-                BackgroundColor = PageBase.PhoneAccessColor,
+                BackgroundColor = PhoneAccessColor,
                 HorizontalOptions = LayoutOptions.FillAndExpand,
                 HeightRequest = 40,
-                BorderRadius = PageBase.DefaultButtonBorderRadius,
+                BorderRadius = DefaultButtonBorderRadius,
             };
             this.BtnCommit.Clicked += BtnCommit_Clicked;
 

@@ -66,7 +66,7 @@ namespace ValreVik.UIComponents
             view.BindingContext = item;
             var click = view.GetType().GetRuntimeEvent("Click");
             if (click != null)
-                click.AddEventHandler(view, GetType().GetTypeInfo().GetDeclaredMethod("OnItemClick").CreateDelegate(click.EventHandlerType, this));
+                click.AddEventHandler(view, typeof(MyListView).GetTypeInfo().GetDeclaredMethod("OnItemClick").CreateDelegate(click.EventHandlerType, this));
             return view;
         }
 

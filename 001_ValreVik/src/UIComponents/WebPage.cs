@@ -9,6 +9,7 @@ using ValreVik.UIMore;
 using Cynovio.Syledex.AppModel;
 using ValreVik.Dependency;
 using System.Text.RegularExpressions;
+using WeixinPayReqModel = ValreVik.Models.WeixinPayReq;
 
 namespace ValreVik.UIComponents
 {

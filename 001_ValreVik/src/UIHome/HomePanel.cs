@@ -177,7 +177,7 @@ namespace ValreVik.UIHome
                                 XAlign=TextAlignment.End,
                                 YAlign=TextAlignment.End
                             },
-                            this.LblOnsaleCount = new Label()
+                            (this.LblOnsaleCount = new Label()
                             { 
                                 Style=style_menu_label,
                                 Text="--", 
@@ -186,7 +186,7 @@ namespace ValreVik.UIHome
                                 FontAttributes=FontAttributes.Bold,
                                 YAlign=TextAlignment.End,
                                 HorizontalOptions=LayoutOptions.End
-                            },
+                            }),
                             new Label()
                             { 
                                 Style=style_menu_label,

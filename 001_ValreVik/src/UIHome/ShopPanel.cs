@@ -505,16 +505,16 @@ namespace ValreVik.UIHome
                 VerticalOptions = LayoutOptions.End,
                 Children = {
                    //昵称
-                   ShopName= new Label{  FontSize = Device.OnPlatform(16,  //iOS
+                   (ShopName= new Label{  FontSize = Device.OnPlatform(16,  //iOS
                                                                  18,  //Android
                                                                  18), //windows
-                                                Text="--",TextColor=Color.FromHex("#666") },
+                                                Text="--",TextColor=Color.FromHex("#666") }),
                     //微信
-                    ShopWeixin =new Label {
+                    (ShopWeixin =new Label {
                         Text="店主微信: --",  FontSize = Device.OnPlatform(12,  //iOS
                                                                  14,  //Android
                                                                  14), //windows
-                            TextColor=Color.FromHex("#666")}
+                            TextColor=Color.FromHex("#666")})
                }
             };
             stackLayout3.Children.Add(stackLayoutTitle);
@@ -526,11 +526,11 @@ namespace ValreVik.UIHome
                 VerticalOptions = LayoutOptions.End,
                 HorizontalOptions = LayoutOptions.EndAndExpand,
                 Children = {
-                    ShopQrcode=new Label{Text="\uE61A",   FontSize = Device.OnPlatform(32,  //iOS
+                    (ShopQrcode=new Label{Text="\uE61A",   FontSize = Device.OnPlatform(32,  //iOS
                                                                  34,  //Android
                                                                  34), //windows
                                         TextColor=Color.FromHex("#666"),
-                                        FontFamily="iconfont" }
+                                        FontFamily="iconfont" })
                 }
 
             };

@@ -101,7 +101,7 @@ namespace ValreVik.UIShop
                 },
                 new Setter 
                 { 
-                    Property = VerticalOptionsProperty, 
+                    Property = View.VerticalOptionsProperty, 
                     Value = LayoutOptions.End
                 },
             },

@@ -95,7 +95,7 @@ namespace ValreVik.UIShop
         //店铺头像修改
         void UploadTheStoreHeadPortrait(object sender, EventArgs e)
         {
-            Widget.Dialog.FileDialog.ImagePicker((path) =>
+            D.FileDialog.ImagePicker((path) =>
             {
                 if (string.IsNullOrWhiteSpace(path))
                     return;
@@ -132,7 +132,7 @@ namespace ValreVik.UIShop
         //上传自定义背景
         void UploadBackGroundImage(object sneder, EventArgs e)
         {
-            Widget.Dialog.FileDialog.ImagePicker((path) =>
+            D.FileDialog.ImagePicker((path) =>
             {
                 if (string.IsNullOrWhiteSpace(path))
                     return;

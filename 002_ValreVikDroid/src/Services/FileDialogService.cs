@@ -22,14 +22,14 @@ namespace ValreVik.Droid.Services
             ((Activity)Forms.Context).StartActivityForResult(intent, PickImageRequestCode);
         }
 
-        // MainActivity.OnActivityResult 把选中的图片交回来
+        // MainActivity.OnActivityResult 把选中的图片交回来; 取消时什么也不做
         public static void OnActivityResult(int requestCode, Result resultCode, Intent data)
         {
-            if (requestCode != PickImageRequestCode || pickCallback == null)
+            if (requestCode != PickImageRequestCode || resultCode != Result.Ok || pickCallback == null)
                 return;
             var callback = pickCallback;
             pickCallback = null;
-            callback(resultCode == Result.Ok && data != null && data.Data != null ? GetPath(data.Data) : null);
+            callback(GetPath(data.Data));
         }
 
         static string GetPath(Android.Net.Uri uri)

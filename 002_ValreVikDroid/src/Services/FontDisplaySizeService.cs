@@ -12,7 +12,7 @@ namespace ValreVik.Droid.Services
             var density = Forms.Context.Resources.DisplayMetrics.Density;
             var paint = new TextPaint();
             paint.TextSize = fontSize * density;
-            var layout = new StaticLayout(str, paint, (int)(contentWidth * density), Layout.Alignment.AlignNormal, 1f, 0f, false);
+            var layout = new StaticLayout(str, paint, (int)(contentWidth * density), Android.Text.Layout.Alignment.AlignNormal, 1f, 0f, false);
             return layout.Height / density;
         }
     }

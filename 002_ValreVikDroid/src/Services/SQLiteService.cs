@@ -11,7 +11,7 @@ namespace ValreVik.Droid.Services
     {
         public SQLiteConnection GetConnection()
         {
-            var path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "ValreVik.db3");
+            var path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal, Environment.SpecialFolderOption.Create), "ValreVik.db3");
             return new SQLiteConnection(path);
         }
     }

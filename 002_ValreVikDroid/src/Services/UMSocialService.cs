@@ -78,7 +78,12 @@ namespace ValreVik.Droid.Services
 
             public void OnComplete(SHARE_MEDIA platform, int eCode, SocializeEntity entity)
             {
-                callback(new UMSocialResponseModel { Messsage = eCode == 200 ? "分享成功" : "分享失败" });
+                callback(new UMSocialResponseModel
+                {
+                    ResponseCode = (UMSResponseCode)eCode,
+                    ResponseType = UMSResponse.UMSResponseShareToSNS,
+                    Messsage = eCode == (int)UMSResponseCode.UMSResponseCodeSuccess ? "分享成功" : "分享失败",
+                });
             }
         }
     }

@@ -66,14 +66,6 @@ namespace Xamarin.Forms
             return Create(propertyName, returnType, declaringType, defaultValue, defaultBindingMode, validateValue, propertyChanged, propertyChanging, coerceValue, defaultValueCreator);
         }
 
-        public static BindableProperty CreateAttached<TDeclarer, TPropertyType>(Expression<Func<BindableObject, TPropertyType>> staticgetter, TPropertyType defaultValue,
-            BindingMode defaultBindingMode = BindingMode.OneWay, ValidateValueDelegate<TPropertyType> validateValue = null, BindingPropertyChangedDelegate<TPropertyType> propertyChanged = null,
-            BindingPropertyChangingDelegate<TPropertyType> propertyChanging = null, CoerceValueDelegate<TPropertyType> coerceValue = null)
-        {
-            var name = ((MethodCallExpression)staticgetter.Body).Method.Name;
-            return Typed(name.StartsWith("Get") ? name.Substring(3) : name, typeof(TDeclarer), defaultValue, defaultBindingMode, validateValue, propertyChanged, propertyChanging, coerceValue, null);
-        }
-
         static BindableProperty Typed<T>(string name, Type declarer, T defaultValue, BindingMode mode, ValidateValueDelegate<T> validate, BindingPropertyChangedDelegate<T> changed,
             BindingPropertyChangingDelegate<T> changing, CoerceValueDelegate<T> coerce, CreateDefaultValueDelegate creator)
         {
@@ -159,11 +151,6 @@ namespace Xamarin.Forms
             SetValueCore(property, value, true);
         }
 
-        public void SetValue(BindablePropertyKey key, object value)
-        {
-            SetValueCore(key.BindableProperty, value, true);
-        }
-
         internal void SetValueCore(BindableProperty property, object value, bool toSource)
         {
             value = property.ConvertValue(value);
@@ -187,22 +174,6 @@ namespace Xamarin.Forms
             BindingBase b;
             if (toSource && bindings.TryGetValue(property, out b))
                 b.PushBack(this, property, value);
-        }
-
-        public void ClearValue(BindableProperty property)
-        {
-            var old = GetValue(property);
-            values.Remove(property);
-            if (!Equals(old, property.DefaultValue))
-            {
-                property.Changed?.Invoke(this, old, property.DefaultValue);
-                OnPropertyChanged(property.PropertyName);
-            }
-        }
-
-        public bool IsSet(BindableProperty property)
-        {
-            return values.ContainsKey(property);
         }
 
         public void SetBinding(BindableProperty targetProperty, BindingBase binding)
@@ -250,18 +221,6 @@ namespace Xamarin.Forms
         {
             PropertyChanging?.Invoke(this, new PropertyChangingEventArgs(propertyName));
         }
-
-        protected void UnapplyBindings()
-        {
-            foreach (var b in bindings.Values)
-                b.Detach();
-        }
-    }
-
-    public sealed class BindablePropertyKey
-    {
-        public BindablePropertyKey(BindableProperty property) { BindableProperty = property; }
-        public BindableProperty BindableProperty { get; private set; }
     }
 
     public static class BindableObjectExtensions
@@ -269,12 +228,6 @@ namespace Xamarin.Forms
         public static void SetBinding(this BindableObject self, BindableProperty targetProperty, string path, BindingMode mode = BindingMode.Default, IValueConverter converter = null, string stringFormat = null)
         {
             self.SetBinding(targetProperty, new Binding(path, mode, converter, null, stringFormat));
-        }
-
-        public static void SetBinding<TSource>(this BindableObject self, BindableProperty targetProperty, Expression<Func<TSource, object>> sourceProperty, BindingMode mode = BindingMode.Default,
-            IValueConverter converter = null, string stringFormat = null)
-        {
-            self.SetBinding(targetProperty, Binding.Create(sourceProperty, mode, converter, null, stringFormat));
         }
     }
 
@@ -316,16 +269,6 @@ namespace Xamarin.Forms
         public object Source { get; set; }
         public IValueConverter Converter { get; set; }
         public object ConverterParameter { get; set; }
-
-        public static Binding Create<TSource>(Expression<Func<TSource, object>> propertyGetter, BindingMode mode = BindingMode.Default, IValueConverter converter = null,
-            object converterParameter = null, string stringFormat = null)
-        {
-            var parts = new List<string>();
-            var e = propertyGetter.Body;
-            if (e is UnaryExpression u) e = u.Operand;
-            while (e is MemberExpression m) { parts.Insert(0, m.Member.Name); e = m.Expression; }
-            return new Binding(string.Join(".", parts), mode, converter, converterParameter, stringFormat);
-        }
 
         string[] Parts => string.IsNullOrEmpty(Path) || Path == SelfPath ? new string[0] : Path.Split('.');
 
@@ -435,11 +378,5 @@ namespace Xamarin.Forms
         public bool CanExecute(object parameter) { return canExecute == null || canExecute(parameter); }
         public void Execute(object parameter) { execute(parameter); }
         public void ChangeCanExecute() { CanExecuteChanged?.Invoke(this, EventArgs.Empty); }
-    }
-
-    public sealed class Command<T> : Command
-    {
-        public Command(Action<T> execute) : base(o => execute((T)o)) { }
-        public Command(Action<T> execute, Func<T, bool> canExecute) : base(o => execute((T)o), o => canExecute((T)o)) { }
     }
 }

@@ -23,13 +23,6 @@ namespace Xamarin.Forms
         public bool Value { get; private set; }
     }
 
-    public class ValueChangedEventArgs : EventArgs
-    {
-        public ValueChangedEventArgs(double oldValue, double newValue) { OldValue = oldValue; NewValue = newValue; }
-        public double OldValue { get; private set; }
-        public double NewValue { get; private set; }
-    }
-
     static class P
     {
         public static BindableProperty Of<TOwner, T>(string name, T defaultValue, BindableProperty.BindingPropertyChangedDelegate changed = null, BindingMode mode = BindingMode.OneWay)
@@ -47,12 +40,10 @@ namespace Xamarin.Forms
         public static readonly BindableProperty FontSizeProperty = P.Of<Label, double>("FontSize", 14d);
         public static readonly BindableProperty FontFamilyProperty = P.Of<Label, string>("FontFamily", null);
         public static readonly BindableProperty FontAttributesProperty = P.Of<Label, FontAttributes>("FontAttributes", FontAttributes.None);
-        public static readonly BindableProperty FontProperty = P.Of<Label, Font>("Font", default(Font), (b, o, n) => ((Label)b).FontSize = ((Font)n).FontSize);
         public static readonly BindableProperty XAlignProperty = P.Of<Label, TextAlignment>("XAlign", TextAlignment.Start);
         public static readonly BindableProperty YAlignProperty = P.Of<Label, TextAlignment>("YAlign", TextAlignment.Start);
         public static readonly BindableProperty HorizontalTextAlignmentProperty = XAlignProperty;
         public static readonly BindableProperty VerticalTextAlignmentProperty = YAlignProperty;
-        public static readonly BindableProperty LineBreakModeProperty = P.Of<Label, LineBreakMode>("LineBreakMode", LineBreakMode.WordWrap);
 
         public string Text { get { return (string)GetValue(TextProperty); } set { SetValue(TextProperty, value); } }
         public FormattedString FormattedText { get { return (FormattedString)GetValue(FormattedTextProperty); } set { SetValue(FormattedTextProperty, value); } }
@@ -60,12 +51,10 @@ namespace Xamarin.Forms
         public double FontSize { get { return (double)GetValue(FontSizeProperty); } set { SetValue(FontSizeProperty, value); } }
         public string FontFamily { get { return (string)GetValue(FontFamilyProperty); } set { SetValue(FontFamilyProperty, value); } }
         public FontAttributes FontAttributes { get { return (FontAttributes)GetValue(FontAttributesProperty); } set { SetValue(FontAttributesProperty, value); } }
-        public Font Font { get { return (Font)GetValue(FontProperty); } set { SetValue(FontProperty, value); } }
         public TextAlignment XAlign { get { return (TextAlignment)GetValue(XAlignProperty); } set { SetValue(XAlignProperty, value); } }
         public TextAlignment YAlign { get { return (TextAlignment)GetValue(YAlignProperty); } set { SetValue(YAlignProperty, value); } }
         public TextAlignment HorizontalTextAlignment { get { return XAlign; } set { XAlign = value; } }
         public TextAlignment VerticalTextAlignment { get { return YAlign; } set { YAlign = value; } }
-        public LineBreakMode LineBreakMode { get { return (LineBreakMode)GetValue(LineBreakModeProperty); } set { SetValue(LineBreakModeProperty, value); } }
     }
 
     [ContentProperty("Text")]
@@ -73,11 +62,9 @@ namespace Xamarin.Forms
     {
         public string Text { get; set; }
         public Color ForegroundColor { get; set; } = Color.Default;
-        public Color BackgroundColor { get; set; } = Color.Default;
         public double FontSize { get; set; }
         public string FontFamily { get; set; }
         public FontAttributes FontAttributes { get; set; }
-        public Font Font { get; set; }
     }
 
     [ContentProperty("Spans")]
@@ -96,7 +83,6 @@ namespace Xamarin.Forms
         public static readonly BindableProperty FontSizeProperty = P.Of<Button, double>("FontSize", 14d);
         public static readonly BindableProperty FontFamilyProperty = P.Of<Button, string>("FontFamily", null);
         public static readonly BindableProperty FontAttributesProperty = P.Of<Button, FontAttributes>("FontAttributes", FontAttributes.None);
-        public static readonly BindableProperty FontProperty = P.Of<Button, Font>("Font", default(Font), (b, o, n) => ((Button)b).FontSize = ((Font)n).FontSize);
         public static readonly BindableProperty BorderRadiusProperty = P.Of<Button, int>("BorderRadius", 5);
         public static readonly BindableProperty BorderColorProperty = P.Of<Button, Color>("BorderColor", Color.Default);
         public static readonly BindableProperty BorderWidthProperty = P.Of<Button, double>("BorderWidth", 0d);
@@ -109,7 +95,6 @@ namespace Xamarin.Forms
         public double FontSize { get { return (double)GetValue(FontSizeProperty); } set { SetValue(FontSizeProperty, value); } }
         public string FontFamily { get { return (string)GetValue(FontFamilyProperty); } set { SetValue(FontFamilyProperty, value); } }
         public FontAttributes FontAttributes { get { return (FontAttributes)GetValue(FontAttributesProperty); } set { SetValue(FontAttributesProperty, value); } }
-        public Font Font { get { return (Font)GetValue(FontProperty); } set { SetValue(FontProperty, value); } }
         public int BorderRadius { get { return (int)GetValue(BorderRadiusProperty); } set { SetValue(BorderRadiusProperty, value); } }
         public Color BorderColor { get { return (Color)GetValue(BorderColorProperty); } set { SetValue(BorderColorProperty, value); } }
         public double BorderWidth { get { return (double)GetValue(BorderWidthProperty); } set { SetValue(BorderWidthProperty, value); } }
@@ -138,7 +123,6 @@ namespace Xamarin.Forms
         public static readonly BindableProperty TextProperty = P.Of<Entry, string>("Text", null,
             (b, o, n) => ((Entry)b).TextChanged?.Invoke(b, new TextChangedEventArgs((string)o, (string)n)), BindingMode.TwoWay);
         public static readonly BindableProperty PlaceholderProperty = P.Of<Entry, string>("Placeholder", null);
-        public static readonly BindableProperty PlaceholderColorProperty = P.Of<Entry, Color>("PlaceholderColor", Color.Default);
         public static readonly BindableProperty TextColorProperty = P.Of<Entry, Color>("TextColor", Color.Default);
         public static readonly BindableProperty IsPasswordProperty = P.Of<Entry, bool>("IsPassword", false);
         public static readonly BindableProperty FontSizeProperty = P.Of<Entry, double>("FontSize", 14d);
@@ -149,7 +133,6 @@ namespace Xamarin.Forms
 
         public string Text { get { return (string)GetValue(TextProperty); } set { SetValue(TextProperty, value); } }
         public string Placeholder { get { return (string)GetValue(PlaceholderProperty); } set { SetValue(PlaceholderProperty, value); } }
-        public Color PlaceholderColor { get { return (Color)GetValue(PlaceholderColorProperty); } set { SetValue(PlaceholderColorProperty, value); } }
         public Color TextColor { get { return (Color)GetValue(TextColorProperty); } set { SetValue(TextColorProperty, value); } }
         public bool IsPassword { get { return (bool)GetValue(IsPasswordProperty); } set { SetValue(IsPasswordProperty, value); } }
         public double FontSize { get { return (double)GetValue(FontSizeProperty); } set { SetValue(FontSizeProperty, value); } }
@@ -189,27 +172,19 @@ namespace Xamarin.Forms
             (b, o, n) => ((SearchBar)b).TextChanged?.Invoke(b, new TextChangedEventArgs((string)o, (string)n)), BindingMode.TwoWay);
         public static readonly BindableProperty PlaceholderProperty = P.Of<SearchBar, string>("Placeholder", null);
         public static readonly BindableProperty SearchCommandProperty = P.Of<SearchBar, ICommand>("SearchCommand", null);
-        public static readonly BindableProperty SearchCommandParameterProperty = P.Of<SearchBar, object>("SearchCommandParameter", null);
         public static readonly BindableProperty TextColorProperty = P.Of<SearchBar, Color>("TextColor", Color.Default);
-        public static readonly BindableProperty PlaceholderColorProperty = P.Of<SearchBar, Color>("PlaceholderColor", Color.Default);
-        public static readonly BindableProperty CancelButtonColorProperty = P.Of<SearchBar, Color>("CancelButtonColor", Color.Default);
         public static readonly BindableProperty FontSizeProperty = P.Of<SearchBar, double>("FontSize", 14d);
 
         public string Text { get { return (string)GetValue(TextProperty); } set { SetValue(TextProperty, value); } }
         public string Placeholder { get { return (string)GetValue(PlaceholderProperty); } set { SetValue(PlaceholderProperty, value); } }
         public ICommand SearchCommand { get { return (ICommand)GetValue(SearchCommandProperty); } set { SetValue(SearchCommandProperty, value); } }
-        public object SearchCommandParameter { get { return GetValue(SearchCommandParameterProperty); } set { SetValue(SearchCommandParameterProperty, value); } }
         public Color TextColor { get { return (Color)GetValue(TextColorProperty); } set { SetValue(TextColorProperty, value); } }
-        public Color PlaceholderColor { get { return (Color)GetValue(PlaceholderColorProperty); } set { SetValue(PlaceholderColorProperty, value); } }
-        public Color CancelButtonColor { get { return (Color)GetValue(CancelButtonColorProperty); } set { SetValue(CancelButtonColorProperty, value); } }
         public double FontSize { get { return (double)GetValue(FontSizeProperty); } set { SetValue(FontSizeProperty, value); } }
         public event EventHandler<TextChangedEventArgs> TextChanged;
         public event EventHandler SearchButtonPressed;
 
         public void OnSearchButtonPressed()
         {
-            if (SearchCommand != null && SearchCommand.CanExecute(SearchCommandParameter))
-                SearchCommand.Execute(SearchCommandParameter);
             SearchButtonPressed?.Invoke(this, EventArgs.Empty);
         }
     }
@@ -218,13 +193,9 @@ namespace Xamarin.Forms
     {
         public static readonly BindableProperty SourceProperty = P.Of<Image, ImageSource>("Source", null);
         public static readonly BindableProperty AspectProperty = P.Of<Image, Aspect>("Aspect", Aspect.AspectFit);
-        public static readonly BindableProperty IsOpaqueProperty = P.Of<Image, bool>("IsOpaque", false);
-        public static readonly BindableProperty IsLoadingProperty = P.Of<Image, bool>("IsLoading", false);
 
         public ImageSource Source { get { return (ImageSource)GetValue(SourceProperty); } set { SetValue(SourceProperty, value); } }
         public Aspect Aspect { get { return (Aspect)GetValue(AspectProperty); } set { SetValue(AspectProperty, value); } }
-        public bool IsOpaque { get { return (bool)GetValue(IsOpaqueProperty); } set { SetValue(IsOpaqueProperty, value); } }
-        public bool IsLoading => (bool)GetValue(IsLoadingProperty);
     }
 
     public class BoxView : View
@@ -314,27 +285,10 @@ namespace Xamarin.Forms
     {
         public static readonly BindableProperty SourceProperty = P.Of<WebView, WebViewSource>("Source", null,
             (b, o, n) => ((WebView)b).Load((WebViewSource)n, WebNavigationEvent.NewPage));
-        readonly Stack<WebViewSource> history = new Stack<WebViewSource>();
 
         public WebViewSource Source { get { return (WebViewSource)GetValue(SourceProperty); } set { SetValue(SourceProperty, value); } }
-        public bool CanGoBack => history.Count > 1;
-        public bool CanGoForward => false;
         public event EventHandler<WebNavigatingEventArgs> Navigating;
         public event EventHandler<WebNavigatedEventArgs> Navigated;
-        // The JavaScript the page asked the web view to run (nothing runs it headless).
-        public List<string> EvaluatedScripts { get; } = new List<string>();
-
-        public void Eval(string script) { EvaluatedScripts.Add(script); }
-        public void GoForward() { }
-
-        public void GoBack()
-        {
-            if (!CanGoBack)
-                return;
-            history.Pop();
-            Load(history.Pop(), WebNavigationEvent.Back);
-        }
-
         // A link followed inside the page.
         public void SendNavigating(string url)
         {
@@ -350,7 +304,6 @@ namespace Xamarin.Forms
             Navigating?.Invoke(this, args);
             if (args.Cancel)
                 return;
-            history.Push(source);
             Navigated?.Invoke(this, new WebNavigatedEventArgs(kind, source, url, WebNavigationResult.Success));
         }
     }
@@ -387,8 +340,6 @@ namespace Xamarin.Forms
     public sealed class UriImageSource : ImageSource
     {
         public Uri Uri { get; set; }
-        public bool CachingEnabled { get; set; } = true;
-        public TimeSpan CacheValidity { get; set; } = TimeSpan.FromDays(1);
         public override string ToString() { return Uri?.ToString(); }
     }
 

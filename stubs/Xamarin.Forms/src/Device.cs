@@ -20,8 +20,6 @@ namespace Xamarin.Forms
             (Android ?? Default)?.Invoke();
         }
 
-        public static T OnIdiom<T>(T phone, T tablet) { return Idiom == TargetIdiom.Tablet ? tablet : phone; }
-
         public static void BeginInvokeOnMainThread(Action action) { StandIn.Post(action); }
 
         public static void OpenUri(Uri uri) { lock (StandIn.OpenedUris) StandIn.OpenedUris.Add(uri); }
@@ -163,16 +161,8 @@ namespace Xamarin.Forms
         public static implicit operator Easing(Func<double, double> func) { return new Easing(func); }
 
         public static readonly Easing Linear = new Easing(x => x);
-        public static readonly Easing SinOut = new Easing(x => Math.Sin(x * Math.PI * 0.5f));
-        public static readonly Easing SinIn = new Easing(x => 1.0f - Math.Cos(x * Math.PI * 0.5f));
-        public static readonly Easing SinInOut = new Easing(x => -Math.Cos(Math.PI * x) / 2.0f + 0.5f);
         public static readonly Easing CubicIn = new Easing(x => x * x * x);
-        public static readonly Easing CubicOut = new Easing(x => Math.Pow(x - 1.0f, 3.0f) + 1.0f);
         public static readonly Easing CubicInOut = new Easing(x => x < 0.5f ? Math.Pow(x * 2.0f, 3.0f) / 2.0f : (Math.Pow((x - 1) * 2.0f, 3.0f) + 2.0f) / 2.0f);
-        public static readonly Easing BounceOut = new Easing(x => x);
-        public static readonly Easing BounceIn = new Easing(x => x);
-        public static readonly Easing SpringIn = new Easing(x => x * x * ((1.70158f + 1) * x - 1.70158f));
-        public static readonly Easing SpringOut = new Easing(x => (x - 1) * (x - 1) * ((1.70158f + 1) * (x - 1) + 1.70158f) + 1);
     }
 
     public interface IAnimatable
@@ -211,11 +201,6 @@ namespace Xamarin.Forms
             children.Add(animation);
         }
 
-        public Animation Insert(double beginAt, double finishAt, Animation animation) { Add(beginAt, finishAt, animation); return this; }
-        public Animation WithConcurrent(Animation animation, double beginAt = 0.0f, double finishAt = 1.0f) { Add(beginAt, finishAt, animation); return this; }
-
-        public Action<double> GetCallback() { return x => step?.Invoke(start + (end - start) * x); }
-
         public void Commit(IAnimatable owner, string name, uint rate = 16, uint length = 250, Easing easing = null, Action<double, bool> finished = null, Func<bool> repeat = null)
         {
             RunToEnd();
@@ -238,30 +223,6 @@ namespace Xamarin.Forms
         {
             animation.Commit(self, name, rate, length, easing, finished, repeat);
         }
-
-        public static void Animate(this IAnimatable self, string name, Action<double> callback, double start, double end, uint rate = 16, uint length = 250, Easing easing = null,
-            Action<double, bool> finished = null, Func<bool> repeat = null)
-        {
-            callback(end);
-            finished?.Invoke(end, false);
-        }
-
-        public static void Animate(this IAnimatable self, string name, Action<double> callback, uint rate = 16, uint length = 250, Easing easing = null,
-            Action<double, bool> finished = null, Func<bool> repeat = null)
-        {
-            self.Animate(name, callback, 0, 1, rate, length, easing, finished, repeat);
-        }
-
-        public static void Animate<T>(this IAnimatable self, string name, Func<double, T> transform, Action<T> callback, uint rate = 16, uint length = 250, Easing easing = null,
-            Action<T, bool> finished = null, Func<bool> repeat = null)
-        {
-            var v = transform(1);
-            callback(v);
-            finished?.Invoke(v, false);
-        }
-
-        public static bool AbortAnimation(this IAnimatable self, string handle) { return false; }
-        public static bool AnimationIsRunning(this IAnimatable self, string handle) { return false; }
     }
 
     public static class ViewExtensions
@@ -277,13 +238,8 @@ namespace Xamarin.Forms
 
         public static Task<bool> FadeTo(this VisualElement view, double opacity, uint length = 250, Easing easing = null) { view.Opacity = opacity; return done; }
         public static Task<bool> ScaleTo(this VisualElement view, double scale, uint length = 250, Easing easing = null) { view.Scale = scale; return done; }
-        public static Task<bool> RelScaleTo(this VisualElement view, double dscale, uint length = 250, Easing easing = null) { view.Scale += dscale; return done; }
         public static Task<bool> RotateTo(this VisualElement view, double rotation, uint length = 250, Easing easing = null) { view.Rotation = rotation; return done; }
-        public static Task<bool> RelRotateTo(this VisualElement view, double drotation, uint length = 250, Easing easing = null) { view.Rotation += drotation; return done; }
-        public static Task<bool> RotateXTo(this VisualElement view, double rotation, uint length = 250, Easing easing = null) { view.RotationX = rotation; return done; }
-        public static Task<bool> RotateYTo(this VisualElement view, double rotation, uint length = 250, Easing easing = null) { view.RotationY = rotation; return done; }
         public static Task<bool> LayoutTo(this VisualElement view, Rectangle bounds, uint length = 250, Easing easing = null) { view.SetBounds(bounds); return done; }
-        public static void CancelAnimations(VisualElement view) { }
         public static void Layout(this VisualElement view, Rectangle bounds) { view.SetBounds(bounds); }
     }
 }

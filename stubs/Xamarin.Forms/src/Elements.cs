@@ -10,12 +10,6 @@ using System.Windows.Input;
 
 namespace Xamarin.Forms
 {
-    public class ElementEventArgs : EventArgs
-    {
-        public ElementEventArgs(Element element) { Element = element; }
-        public Element Element { get; private set; }
-    }
-
     public interface INameScope
     {
         object FindByName(string name);
@@ -50,11 +44,7 @@ namespace Xamarin.Forms
 
         public string ClassId { get { return (string)GetValue(ClassIdProperty); } set { SetValue(ClassIdProperty, value); } }
         public string StyleId { get; set; }
-        public string AutomationId { get; set; }
         public Guid Id { get; } = Guid.NewGuid();
-
-        public event EventHandler<ElementEventArgs> ChildAdded;
-        public event EventHandler<ElementEventArgs> ChildRemoved;
 
         public Element Parent
         {
@@ -72,8 +62,6 @@ namespace Xamarin.Forms
             }
         }
 
-        public Element RealParent => parent;
-
         // Host contract: the element's children in the logical tree.
         public virtual IReadOnlyList<Element> LogicalChildren => none;
 
@@ -82,14 +70,12 @@ namespace Xamarin.Forms
         protected virtual void OnChildAdded(Element child)
         {
             child.Parent = this;
-            ChildAdded?.Invoke(this, new ElementEventArgs(child));
         }
 
         protected virtual void OnChildRemoved(Element child)
         {
             if (child.Parent == this)
                 child.Parent = null;
-            ChildRemoved?.Invoke(this, new ElementEventArgs(child));
         }
 
         internal void AddChild(Element child) { if (child != null) OnChildAdded(child); }
@@ -184,14 +170,6 @@ namespace Xamarin.Forms
         public void Add(Style style) { base[style.TargetType.FullName] = style; }
     }
 
-    public struct SizeRequest
-    {
-        public SizeRequest(Size request, Size minimum) { Request = request; Minimum = minimum; }
-        public SizeRequest(Size request) { Request = request; Minimum = request; }
-        public Size Request { get; set; }
-        public Size Minimum { get; set; }
-    }
-
     public class FocusEventArgs : EventArgs
     {
         public FocusEventArgs(VisualElement visualElement, bool isFocused) { VisualElement = visualElement; IsFocused = isFocused; }
@@ -207,17 +185,12 @@ namespace Xamarin.Forms
         public static readonly BindableProperty OpacityProperty = BindableProperty.Create("Opacity", typeof(double), typeof(VisualElement), 1d);
         public static readonly BindableProperty WidthRequestProperty = BindableProperty.Create("WidthRequest", typeof(double), typeof(VisualElement), -1d);
         public static readonly BindableProperty HeightRequestProperty = BindableProperty.Create("HeightRequest", typeof(double), typeof(VisualElement), -1d);
-        public static readonly BindableProperty MinimumWidthRequestProperty = BindableProperty.Create("MinimumWidthRequest", typeof(double), typeof(VisualElement), -1d);
-        public static readonly BindableProperty MinimumHeightRequestProperty = BindableProperty.Create("MinimumHeightRequest", typeof(double), typeof(VisualElement), -1d);
         public static readonly BindableProperty TranslationXProperty = BindableProperty.Create("TranslationX", typeof(double), typeof(VisualElement), 0d);
         public static readonly BindableProperty TranslationYProperty = BindableProperty.Create("TranslationY", typeof(double), typeof(VisualElement), 0d);
         public static readonly BindableProperty ScaleProperty = BindableProperty.Create("Scale", typeof(double), typeof(VisualElement), 1d);
         public static readonly BindableProperty RotationProperty = BindableProperty.Create("Rotation", typeof(double), typeof(VisualElement), 0d);
         public static readonly BindableProperty RotationXProperty = BindableProperty.Create("RotationX", typeof(double), typeof(VisualElement), 0d);
         public static readonly BindableProperty RotationYProperty = BindableProperty.Create("RotationY", typeof(double), typeof(VisualElement), 0d);
-        public static readonly BindableProperty AnchorXProperty = BindableProperty.Create("AnchorX", typeof(double), typeof(VisualElement), .5d);
-        public static readonly BindableProperty AnchorYProperty = BindableProperty.Create("AnchorY", typeof(double), typeof(VisualElement), .5d);
-        public static readonly BindableProperty InputTransparentProperty = BindableProperty.Create("InputTransparent", typeof(bool), typeof(VisualElement), false);
         public static readonly BindableProperty StyleProperty = BindableProperty.Create("Style", typeof(Style), typeof(VisualElement), null, BindingMode.OneWay, null,
             (b, o, n) => ((Style)n)?.Apply(b));
         public static readonly BindableProperty XProperty = BindableProperty.Create("X", typeof(double), typeof(VisualElement), 0d);
@@ -234,17 +207,12 @@ namespace Xamarin.Forms
         public double Opacity { get { return (double)GetValue(OpacityProperty); } set { SetValue(OpacityProperty, value); } }
         public double WidthRequest { get { return (double)GetValue(WidthRequestProperty); } set { SetValue(WidthRequestProperty, value); } }
         public double HeightRequest { get { return (double)GetValue(HeightRequestProperty); } set { SetValue(HeightRequestProperty, value); } }
-        public double MinimumWidthRequest { get { return (double)GetValue(MinimumWidthRequestProperty); } set { SetValue(MinimumWidthRequestProperty, value); } }
-        public double MinimumHeightRequest { get { return (double)GetValue(MinimumHeightRequestProperty); } set { SetValue(MinimumHeightRequestProperty, value); } }
         public double TranslationX { get { return (double)GetValue(TranslationXProperty); } set { SetValue(TranslationXProperty, value); } }
         public double TranslationY { get { return (double)GetValue(TranslationYProperty); } set { SetValue(TranslationYProperty, value); } }
         public double Scale { get { return (double)GetValue(ScaleProperty); } set { SetValue(ScaleProperty, value); } }
         public double Rotation { get { return (double)GetValue(RotationProperty); } set { SetValue(RotationProperty, value); } }
         public double RotationX { get { return (double)GetValue(RotationXProperty); } set { SetValue(RotationXProperty, value); } }
         public double RotationY { get { return (double)GetValue(RotationYProperty); } set { SetValue(RotationYProperty, value); } }
-        public double AnchorX { get { return (double)GetValue(AnchorXProperty); } set { SetValue(AnchorXProperty, value); } }
-        public double AnchorY { get { return (double)GetValue(AnchorYProperty); } set { SetValue(AnchorYProperty, value); } }
-        public bool InputTransparent { get { return (bool)GetValue(InputTransparentProperty); } set { SetValue(InputTransparentProperty, value); } }
         public Style Style { get { return (Style)GetValue(StyleProperty); } set { SetValue(StyleProperty, value); } }
         public double X { get { return (double)GetValue(XProperty); } }
         public double Y { get { return (double)GetValue(YProperty); } }
@@ -254,12 +222,10 @@ namespace Xamarin.Forms
         public bool IsFocused => (bool)GetValue(IsFocusedProperty);
         public ResourceDictionary Resources { get { return resources ?? (resources = new ResourceDictionary()); } set { resources = value; } }
         public INavigation Navigation => NavigationProxy.Of(this);
-        public IList<Behavior> Behaviors { get; } = new List<Behavior>();
 
         public event EventHandler<FocusEventArgs> Focused;
         public event EventHandler<FocusEventArgs> Unfocused;
         public event EventHandler SizeChanged;
-        public event EventHandler MeasureInvalidated;
 
         public bool Focus()
         {
@@ -289,36 +255,14 @@ namespace Xamarin.Forms
 
         protected virtual void OnSizeAllocated(double width, double height) { }
 
-        public virtual SizeRequest GetSizeRequest(double widthConstraint, double heightConstraint)
-        {
-            return OnSizeRequest(widthConstraint, heightConstraint);
-        }
-
-        protected virtual SizeRequest OnSizeRequest(double widthConstraint, double heightConstraint)
-        {
-            return new SizeRequest(new Size(WidthRequest < 0 ? 0 : WidthRequest, HeightRequest < 0 ? 0 : HeightRequest));
-        }
-
-        public SizeRequest Measure(double widthConstraint, double heightConstraint, MeasureFlags flags = MeasureFlags.None)
-        {
-            return GetSizeRequest(widthConstraint, heightConstraint);
-        }
-
-        protected void InvalidateMeasure() { MeasureInvalidated?.Invoke(this, EventArgs.Empty); }
-        protected virtual void InvalidateLayout() { }
         public void BatchBegin() { }
         public void BatchCommit() { }
     }
-
-    public enum MeasureFlags { None, IncludeMargins }
-
-    public abstract class Behavior : BindableObject { }
 
     public class View : VisualElement
     {
         public static readonly BindableProperty HorizontalOptionsProperty = BindableProperty.Create("HorizontalOptions", typeof(LayoutOptions), typeof(View), LayoutOptions.Fill);
         public static readonly BindableProperty VerticalOptionsProperty = BindableProperty.Create("VerticalOptions", typeof(LayoutOptions), typeof(View), LayoutOptions.Fill);
-        public static readonly BindableProperty MarginProperty = BindableProperty.Create("Margin", typeof(Thickness), typeof(View), default(Thickness));
 
         readonly ObservableCollection<IGestureRecognizer> gestures = new ObservableCollection<IGestureRecognizer>();
 
@@ -334,7 +278,6 @@ namespace Xamarin.Forms
 
         public LayoutOptions HorizontalOptions { get { return (LayoutOptions)GetValue(HorizontalOptionsProperty); } set { SetValue(HorizontalOptionsProperty, value); } }
         public LayoutOptions VerticalOptions { get { return (LayoutOptions)GetValue(VerticalOptionsProperty); } set { SetValue(VerticalOptionsProperty, value); } }
-        public Thickness Margin { get { return (Thickness)GetValue(MarginProperty); } set { SetValue(MarginProperty, value); } }
         public IList<IGestureRecognizer> GestureRecognizers => gestures;
 
         protected override void OnBindingContextChanged()

@@ -46,18 +46,8 @@ namespace Xamarin.Forms
     public abstract class Layout : View
     {
         public static readonly BindableProperty PaddingProperty = BindableProperty.Create("Padding", typeof(Thickness), typeof(Layout), default(Thickness));
-        public static readonly BindableProperty IsClippedToBoundsProperty = BindableProperty.Create("IsClippedToBounds", typeof(bool), typeof(Layout), false);
 
         public Thickness Padding { get { return (Thickness)GetValue(PaddingProperty); } set { SetValue(PaddingProperty, value); } }
-        public bool IsClippedToBounds { get { return (bool)GetValue(IsClippedToBoundsProperty); } set { SetValue(IsClippedToBoundsProperty, value); } }
-        public event EventHandler LayoutChanged;
-
-        public void ForceLayout() { LayoutChanged?.Invoke(this, EventArgs.Empty); }
-        protected virtual void LayoutChildren(double x, double y, double width, double height) { }
-        public void RaiseChild(View view) { }
-        public void LowerChild(View view) { }
-        public static void LayoutChildIntoBoundingRegion(VisualElement child, Rectangle region) { child.SetBounds(region); }
-        protected void UpdateChildrenLayout() { }
     }
 
     [ContentProperty("Children")]
@@ -235,10 +225,8 @@ namespace Xamarin.Forms
 
     public class Frame : ContentView
     {
-        public static readonly BindableProperty OutlineColorProperty = BindableProperty.Create("OutlineColor", typeof(Color), typeof(Frame), Color.Default);
         public static readonly BindableProperty HasShadowProperty = BindableProperty.Create("HasShadow", typeof(bool), typeof(Frame), true);
         public Frame() { Padding = new Thickness(20); }
-        public Color OutlineColor { get { return (Color)GetValue(OutlineColorProperty); } set { SetValue(OutlineColorProperty, value); } }
         public bool HasShadow { get { return (bool)GetValue(HasShadowProperty); } set { SetValue(HasShadowProperty, value); } }
     }
 
@@ -257,13 +245,11 @@ namespace Xamarin.Forms
         public static readonly BindableProperty OrientationProperty = BindableProperty.Create("Orientation", typeof(ScrollOrientation), typeof(ScrollView), ScrollOrientation.Vertical);
         public static readonly BindableProperty ScrollXProperty = BindableProperty.Create("ScrollX", typeof(double), typeof(ScrollView), 0d);
         public static readonly BindableProperty ScrollYProperty = BindableProperty.Create("ScrollY", typeof(double), typeof(ScrollView), 0d);
-        public static readonly BindableProperty ContentSizeProperty = BindableProperty.Create("ContentSize", typeof(Size), typeof(ScrollView), default(Size));
 
         public View Content { get { return (View)GetValue(ContentProperty); } set { SetValue(ContentProperty, value); } }
         public ScrollOrientation Orientation { get { return (ScrollOrientation)GetValue(OrientationProperty); } set { SetValue(OrientationProperty, value); } }
         public double ScrollX => (double)GetValue(ScrollXProperty);
         public double ScrollY => (double)GetValue(ScrollYProperty);
-        public Size ContentSize => (Size)GetValue(ContentSizeProperty);
         public override IReadOnlyList<Element> LogicalChildren => Content == null ? new Element[0] : new Element[] { Content };
         public event EventHandler<ScrolledEventArgs> Scrolled;
 

@@ -38,12 +38,6 @@ namespace Xamarin.Forms
         }
     }
 
-    public abstract class DataTemplateSelector : DataTemplate
-    {
-        public DataTemplate SelectTemplate(object item, BindableObject container) { return OnSelectTemplate(item, container); }
-        protected abstract DataTemplate OnSelectTemplate(object item, BindableObject container);
-    }
-
     public abstract class Cell : Element
     {
         public static readonly BindableProperty IsEnabledProperty = BindableProperty.Create("IsEnabled", typeof(bool), typeof(Cell), true);
@@ -51,29 +45,15 @@ namespace Xamarin.Forms
 
         public bool IsEnabled { get { return (bool)GetValue(IsEnabledProperty); } set { SetValue(IsEnabledProperty, value); } }
         public double Height { get { return height; } set { height = value; OnPropertyChanged(); } }
-        public double RenderHeight => height;
-        public bool HasContextActions => false;
-        public IList<MenuItem> ContextActions { get; } = new List<MenuItem>();
         public event EventHandler Tapped;
         public event EventHandler Appearing;
         public event EventHandler Disappearing;
 
-        public void ForceUpdateSize() { }
         protected internal virtual void OnTapped() { Tapped?.Invoke(this, EventArgs.Empty); }
         protected virtual void OnAppearing() { Appearing?.Invoke(this, EventArgs.Empty); }
         protected virtual void OnDisappearing() { Disappearing?.Invoke(this, EventArgs.Empty); }
         internal void SendAppearing() { OnAppearing(); }
         internal void SendDisappearing() { OnDisappearing(); }
-    }
-
-    public class MenuItem : Element
-    {
-        public string Text { get; set; }
-        public ICommand Command { get; set; }
-        public object CommandParameter { get; set; }
-        public bool IsDestructive { get; set; }
-        public event EventHandler Clicked;
-        public void Activate() { Command?.Execute(CommandParameter); Clicked?.Invoke(this, EventArgs.Empty); }
     }
 
     [ContentProperty("View")]
@@ -118,12 +98,6 @@ namespace Xamarin.Forms
         }
     }
 
-    public class ImageCell : TextCell
-    {
-        public static readonly BindableProperty ImageSourceProperty = BindableProperty.Create("ImageSource", typeof(ImageSource), typeof(ImageCell), null);
-        public ImageSource ImageSource { get { return (ImageSource)GetValue(ImageSourceProperty); } set { SetValue(ImageSourceProperty, value); } }
-    }
-
     public class SelectedItemChangedEventArgs : EventArgs
     {
         public SelectedItemChangedEventArgs(object selectedItem) { SelectedItem = selectedItem; }
@@ -159,9 +133,7 @@ namespace Xamarin.Forms
     public class ListView : ItemsView<Cell>
     {
         public static readonly BindableProperty HeaderProperty = BindableProperty.Create("Header", typeof(object), typeof(ListView), null, BindingMode.OneWay, null,
-            (b, o, n) => ((ListView)b).headerView = ((ListView)b).MakeDecoration(((ListView)b).headerView, n, ((ListView)b).HeaderTemplate));
-        public static readonly BindableProperty HeaderTemplateProperty = BindableProperty.Create("HeaderTemplate", typeof(DataTemplate), typeof(ListView), null, BindingMode.OneWay, null,
-            (b, o, n) => ((ListView)b).headerView = ((ListView)b).MakeDecoration(((ListView)b).headerView, ((ListView)b).Header, (DataTemplate)n));
+            (b, o, n) => ((ListView)b).headerView = ((ListView)b).MakeDecoration(((ListView)b).headerView, n, null));
         public static readonly BindableProperty FooterProperty = BindableProperty.Create("Footer", typeof(object), typeof(ListView), null, BindingMode.OneWay, null,
             (b, o, n) => ((ListView)b).footerView = ((ListView)b).MakeDecoration(((ListView)b).footerView, n, ((ListView)b).FooterTemplate));
         public static readonly BindableProperty FooterTemplateProperty = BindableProperty.Create("FooterTemplate", typeof(DataTemplate), typeof(ListView), null, BindingMode.OneWay, null,
@@ -169,37 +141,22 @@ namespace Xamarin.Forms
         public static readonly BindableProperty SelectedItemProperty = BindableProperty.Create("SelectedItem", typeof(object), typeof(ListView), null, BindingMode.OneWayToSource, null,
             (b, o, n) => ((ListView)b).ItemSelected?.Invoke(b, new SelectedItemChangedEventArgs(n)));
         public static readonly BindableProperty HasUnevenRowsProperty = BindableProperty.Create("HasUnevenRows", typeof(bool), typeof(ListView), false);
-        public static readonly BindableProperty RowHeightProperty = BindableProperty.Create("RowHeight", typeof(int), typeof(ListView), -1);
         public static readonly BindableProperty IsPullToRefreshEnabledProperty = BindableProperty.Create("IsPullToRefreshEnabled", typeof(bool), typeof(ListView), false);
         public static readonly BindableProperty IsRefreshingProperty = BindableProperty.Create("IsRefreshing", typeof(bool), typeof(ListView), false, BindingMode.TwoWay);
         public static readonly BindableProperty RefreshCommandProperty = BindableProperty.Create("RefreshCommand", typeof(ICommand), typeof(ListView), null);
-        public static readonly BindableProperty SeparatorVisibilityProperty = BindableProperty.Create("SeparatorVisibility", typeof(SeparatorVisibility), typeof(ListView), SeparatorVisibility.Default);
-        public static readonly BindableProperty SeparatorColorProperty = BindableProperty.Create("SeparatorColor", typeof(Color), typeof(ListView), Color.Default);
-        public static readonly BindableProperty IsGroupingEnabledProperty = BindableProperty.Create("IsGroupingEnabled", typeof(bool), typeof(ListView), false);
 
         readonly List<Cell> cells = new List<Cell>();
         INotifyCollectionChanged observed;
         View headerView, footerView;
 
-        public ListView() { }
-        public ListView(ListViewCachingStrategy cachingStrategy) { CachingStrategy = cachingStrategy; }
-
-        public ListViewCachingStrategy CachingStrategy { get; private set; }
         public object Header { get { return GetValue(HeaderProperty); } set { SetValue(HeaderProperty, value); } }
-        public DataTemplate HeaderTemplate { get { return (DataTemplate)GetValue(HeaderTemplateProperty); } set { SetValue(HeaderTemplateProperty, value); } }
         public object Footer { get { return GetValue(FooterProperty); } set { SetValue(FooterProperty, value); } }
         public DataTemplate FooterTemplate { get { return (DataTemplate)GetValue(FooterTemplateProperty); } set { SetValue(FooterTemplateProperty, value); } }
         public object SelectedItem { get { return GetValue(SelectedItemProperty); } set { SetValue(SelectedItemProperty, value); } }
         public bool HasUnevenRows { get { return (bool)GetValue(HasUnevenRowsProperty); } set { SetValue(HasUnevenRowsProperty, value); } }
-        public int RowHeight { get { return (int)GetValue(RowHeightProperty); } set { SetValue(RowHeightProperty, value); } }
         public bool IsPullToRefreshEnabled { get { return (bool)GetValue(IsPullToRefreshEnabledProperty); } set { SetValue(IsPullToRefreshEnabledProperty, value); } }
         public bool IsRefreshing { get { return (bool)GetValue(IsRefreshingProperty); } set { SetValue(IsRefreshingProperty, value); } }
         public ICommand RefreshCommand { get { return (ICommand)GetValue(RefreshCommandProperty); } set { SetValue(RefreshCommandProperty, value); } }
-        public SeparatorVisibility SeparatorVisibility { get { return (SeparatorVisibility)GetValue(SeparatorVisibilityProperty); } set { SetValue(SeparatorVisibilityProperty, value); } }
-        public Color SeparatorColor { get { return (Color)GetValue(SeparatorColorProperty); } set { SetValue(SeparatorColorProperty, value); } }
-        public bool IsGroupingEnabled { get { return (bool)GetValue(IsGroupingEnabledProperty); } set { SetValue(IsGroupingEnabledProperty, value); } }
-        public BindingBase GroupDisplayBinding { get; set; }
-        public DataTemplate GroupHeaderTemplate { get; set; }
 
         // The materialised cells, one per item of ItemsSource, in order.
         public IReadOnlyList<Cell> Cells => cells;
@@ -224,9 +181,6 @@ namespace Xamarin.Forms
         public event EventHandler<ItemVisibilityEventArgs> ItemDisappearing;
         public event EventHandler Refreshing;
 
-        public void BeginRefresh() { IsRefreshing = true; SendRefreshing(); }
-        public void EndRefresh() { IsRefreshing = false; }
-
         // What a pull-to-refresh does.
         public void SendRefreshing()
         {
@@ -241,8 +195,6 @@ namespace Xamarin.Forms
             if (item != null)
                 ItemAppearing?.Invoke(this, new ItemVisibilityEventArgs(item));
         }
-
-        public void ScrollTo(object item, object group, ScrollToPosition position, bool animated) { ScrollTo(item, position, animated); }
 
         // What a touch on a row does.
         public void NotifyRowTapped(Cell cell)
@@ -313,9 +265,6 @@ namespace Xamarin.Forms
         void Insert(int index, object item)
         {
             var template = ItemTemplate;
-            var selector = template as DataTemplateSelector;
-            if (selector != null)
-                template = selector.SelectTemplate(item, this);
             Cell cell;
             if (template == null)
                 cell = new TextCell { Text = item?.ToString() };

@@ -84,48 +84,27 @@ namespace Xamarin.Forms
         public Task PushModalAsync(Page page, bool animated) { return StandIn.PushModal(page); }
     }
 
-    public class ToolbarItem : MenuItem
-    {
-        public ToolbarItem() { }
-        public ToolbarItem(string name, string icon, Action activated, ToolbarItemOrder order = ToolbarItemOrder.Default, int priority = 0)
-        {
-            Text = name;
-            Icon = icon;
-            Clicked += (s, e) => activated();
-        }
-        public FileImageSource Icon { get; set; }
-        public string Name { get { return Text; } set { Text = value; } }
-        public ToolbarItemOrder Order { get; set; }
-        public int Priority { get; set; }
-    }
-
     public class Page : VisualElement
     {
         public static readonly BindableProperty TitleProperty = BindableProperty.Create("Title", typeof(string), typeof(Page), null);
         public static readonly BindableProperty IconProperty = BindableProperty.Create("Icon", typeof(FileImageSource), typeof(Page), null);
-        public static readonly BindableProperty BackgroundImageProperty = BindableProperty.Create("BackgroundImage", typeof(string), typeof(Page), null);
         public static readonly BindableProperty PaddingProperty = BindableProperty.Create("Padding", typeof(Thickness), typeof(Page), default(Thickness));
-        public static readonly BindableProperty IsBusyProperty = BindableProperty.Create("IsBusy", typeof(bool), typeof(Page), false);
 
         public string Title { get { return (string)GetValue(TitleProperty); } set { SetValue(TitleProperty, value); } }
         public FileImageSource Icon { get { return (FileImageSource)GetValue(IconProperty); } set { SetValue(IconProperty, value); } }
-        public string BackgroundImage { get { return (string)GetValue(BackgroundImageProperty); } set { SetValue(BackgroundImageProperty, value); } }
         public Thickness Padding { get { return (Thickness)GetValue(PaddingProperty); } set { SetValue(PaddingProperty, value); } }
-        public bool IsBusy { get { return (bool)GetValue(IsBusyProperty); } set { SetValue(IsBusyProperty, value); } }
-        public IList<ToolbarItem> ToolbarItems { get; } = new ObservableCollection<ToolbarItem>();
 
         public event EventHandler Appearing;
         public event EventHandler Disappearing;
-        public event EventHandler LayoutChanged;
 
         public Task<bool> DisplayAlert(string title, string message, string cancel)
         {
-            return StandIn.ShowDialog(this, title, message, new[] { cancel }).ContinueWith(t => false, TaskScheduler.Default);
+            return StandIn.ShowDialog(this, title, message, new[] { cancel }).ContinueWith(t => false, TaskContinuationOptions.ExecuteSynchronously);
         }
 
         public Task<bool> DisplayAlert(string title, string message, string accept, string cancel)
         {
-            return StandIn.ShowDialog(this, title, message, new[] { accept, cancel }).ContinueWith(t => t.Result == accept, TaskScheduler.Default);
+            return StandIn.ShowDialog(this, title, message, new[] { accept, cancel }).ContinueWith(t => t.Result == accept, TaskContinuationOptions.ExecuteSynchronously);
         }
 
         public Task<string> DisplayActionSheet(string title, string cancel, string destruction, params string[] buttons)
@@ -136,11 +115,9 @@ namespace Xamarin.Forms
             return StandIn.ShowDialog(this, title, null, all.ToArray());
         }
 
-        public void ForceLayout() { LayoutChanged?.Invoke(this, EventArgs.Empty); }
 
         protected virtual void OnAppearing() { }
         protected virtual void OnDisappearing() { }
-        protected virtual void LayoutChildren(double x, double y, double width, double height) { }
 
         // The back key: a modal page pops itself; the app's main page lets the activity close.
         protected virtual bool OnBackButtonPressed()
@@ -178,45 +155,22 @@ namespace Xamarin.Forms
         public override IReadOnlyList<Element> LogicalChildren => Content == null ? new Element[0] : new Element[] { Content };
     }
 
-    public class NavigationEventArgs : EventArgs
-    {
-        public NavigationEventArgs(Page page) { Page = page; }
-        public Page Page { get; private set; }
-    }
-
     public class NavigationPage : Page
     {
         public static readonly BindableProperty HasNavigationBarProperty = BindableProperty.CreateAttached("HasNavigationBar", typeof(bool), typeof(NavigationPage), true);
-        public static readonly BindableProperty HasBackButtonProperty = BindableProperty.CreateAttached("HasBackButton", typeof(bool), typeof(NavigationPage), true);
-        public static readonly BindableProperty BackButtonTitleProperty = BindableProperty.CreateAttached("BackButtonTitle", typeof(string), typeof(NavigationPage), null);
-        public static readonly BindableProperty TitleIconProperty = BindableProperty.CreateAttached("TitleIcon", typeof(FileImageSource), typeof(NavigationPage), null);
-        public static readonly BindableProperty BarBackgroundColorProperty = BindableProperty.Create("BarBackgroundColor", typeof(Color), typeof(NavigationPage), Color.Default);
-        public static readonly BindableProperty BarTextColorProperty = BindableProperty.Create("BarTextColor", typeof(Color), typeof(NavigationPage), Color.Default);
 
         internal readonly List<Page> Stack = new List<Page>();
 
         public NavigationPage() { }
         public NavigationPage(Page root) { PushAsync(root); }
 
-        public Color BarBackgroundColor { get { return (Color)GetValue(BarBackgroundColorProperty); } set { SetValue(BarBackgroundColorProperty, value); } }
-        public Color BarTextColor { get { return (Color)GetValue(BarTextColorProperty); } set { SetValue(BarTextColorProperty, value); } }
         public Page CurrentPage => Stack.LastOrDefault();
-        public int StackDepth => Stack.Count;
         public override IReadOnlyList<Element> LogicalChildren => Stack.ToList();
         internal override Page Shown => CurrentPage;
 
-        public event EventHandler<NavigationEventArgs> Pushed;
-        public event EventHandler<NavigationEventArgs> Popped;
-        public event EventHandler<NavigationEventArgs> PoppedToRoot;
 
         public static bool GetHasNavigationBar(BindableObject page) { return (bool)page.GetValue(HasNavigationBarProperty); }
         public static void SetHasNavigationBar(BindableObject page, bool value) { page.SetValue(HasNavigationBarProperty, value); }
-        public static bool GetHasBackButton(Page page) { return (bool)page.GetValue(HasBackButtonProperty); }
-        public static void SetHasBackButton(Page page, bool value) { page.SetValue(HasBackButtonProperty, value); }
-        public static string GetBackButtonTitle(BindableObject page) { return (string)page.GetValue(BackButtonTitleProperty); }
-        public static void SetBackButtonTitle(BindableObject page, string value) { page.SetValue(BackButtonTitleProperty, value); }
-        public static FileImageSource GetTitleIcon(BindableObject bindable) { return (FileImageSource)bindable.GetValue(TitleIconProperty); }
-        public static void SetTitleIcon(BindableObject bindable, FileImageSource value) { bindable.SetValue(TitleIconProperty, value); }
 
         public Task PushAsync(Page page) { return PushAsync(page, true); }
 
@@ -224,7 +178,6 @@ namespace Xamarin.Forms
         {
             Stack.Add(page);
             AddChild(page);
-            Pushed?.Invoke(this, new NavigationEventArgs(page));
             StandIn.Refresh();
             return Task.FromResult(true);
         }
@@ -239,7 +192,6 @@ namespace Xamarin.Forms
             Stack.RemoveAt(Stack.Count - 1);
             StandIn.Refresh();
             RemoveChild(page);
-            Popped?.Invoke(this, new NavigationEventArgs(page));
             return Task.FromResult(page);
         }
 
@@ -254,7 +206,6 @@ namespace Xamarin.Forms
             StandIn.Refresh();
             foreach (var p in removed)
                 RemoveChild(p);
-            PoppedToRoot?.Invoke(this, new NavigationEventArgs(Stack[0]));
             return Task.FromResult(true);
         }
 
@@ -345,16 +296,7 @@ namespace Xamarin.Forms
 
     public class TabbedPage : MultiPage<Page>
     {
-        public static readonly BindableProperty BarBackgroundColorProperty = BindableProperty.Create("BarBackgroundColor", typeof(Color), typeof(TabbedPage), Color.Default);
-        public static readonly BindableProperty BarTextColorProperty = BindableProperty.Create("BarTextColor", typeof(Color), typeof(TabbedPage), Color.Default);
-        public Color BarBackgroundColor { get { return (Color)GetValue(BarBackgroundColorProperty); } set { SetValue(BarBackgroundColorProperty, value); } }
-        public Color BarTextColor { get { return (Color)GetValue(BarTextColorProperty); } set { SetValue(BarTextColorProperty, value); } }
         protected override Page CreateDefault(object item) { return new Page { Title = item?.ToString() }; }
-    }
-
-    public class CarouselPage : MultiPage<ContentPage>
-    {
-        protected override ContentPage CreateDefault(object item) { return new ContentPage { Title = item?.ToString() }; }
     }
 
     public class Application : Element
@@ -388,7 +330,6 @@ namespace Xamarin.Forms
             }
         }
 
-        public Task SavePropertiesAsync() { return Task.FromResult(true); }
 
         protected virtual void OnStart() { }
         protected virtual void OnSleep() { }

@@ -9,15 +9,11 @@ namespace Xamarin.Forms
     public enum LayoutAlignment { Start, Center, End, Fill }
     public enum GridUnitType { Absolute, Star, Auto }
     public enum Aspect { AspectFit, AspectFill, Fill }
-    public enum LineBreakMode { NoWrap, WordWrap, CharacterWrap, HeadTruncation, TailTruncation, MiddleTruncation }
     public enum ScrollOrientation { Vertical, Horizontal, Both }
     public enum ScrollToPosition { MakeVisible, Start, Center, End }
-    public enum SeparatorVisibility { Default, None }
     public enum TargetPlatform { Other, iOS, Android, WinPhone, Windows }
     public enum TargetIdiom { Unsupported, Phone, Tablet, Desktop }
     public enum NamedSize { Default, Micro, Small, Medium, Large }
-    public enum ListViewCachingStrategy { RetainElement, RecycleElement }
-    public enum ToolbarItemOrder { Default, Primary, Secondary }
 
     [Flags]
     public enum FontAttributes { None = 0, Bold = 1, Italic = 2 }
@@ -29,15 +25,10 @@ namespace Xamarin.Forms
         PositionProportional = 3, SizeProportional = 12, All = ~0
     }
 
-    [Flags]
-    public enum KeyboardFlags { CapitalizeSentence = 1, Spellcheck = 2, Suggestions = 4, All = ~0 }
-
     public struct Color
     {
         readonly bool isDefault;
         public Color(double r, double g, double b, double a) { R = Clamp(r); G = Clamp(g); B = Clamp(b); A = Clamp(a); isDefault = false; }
-        public Color(double r, double g, double b) : this(r, g, b, 1) { }
-        public Color(double value) : this(value, value, value, 1) { }
         Color(bool isDefault) { R = G = B = A = -1; this.isDefault = isDefault; }
 
         public double R { get; }
@@ -48,11 +39,8 @@ namespace Xamarin.Forms
 
         static double Clamp(double v) { return v < 0 ? 0 : v > 1 ? 1 : v; }
 
-        public static Color FromRgba(double r, double g, double b, double a) { return new Color(r, g, b, a); }
-        public static Color FromRgb(double r, double g, double b) { return new Color(r, g, b); }
         public static Color FromRgba(int r, int g, int b, int a) { return new Color(r / 255.0, g / 255.0, b / 255.0, a / 255.0); }
         public static Color FromRgb(int r, int g, int b) { return FromRgba(r, g, b, 255); }
-        public static Color FromUint(uint argb) { return FromRgba((int)((argb >> 16) & 0xff), (int)((argb >> 8) & 0xff), (int)(argb & 0xff), (int)(argb >> 24)); }
 
         public static Color FromHex(string hex)
         {
@@ -67,9 +55,6 @@ namespace Xamarin.Forms
                 default: return Default;
             }
         }
-
-        public Color MultiplyAlpha(double alpha) { return new Color(R, G, B, A * alpha); }
-        public Color WithAlpha(double alpha) { return new Color(R, G, B, alpha); }
 
         public override bool Equals(object obj)
         {
@@ -156,7 +141,6 @@ namespace Xamarin.Forms
         public double X { get; set; }
         public double Y { get; set; }
         public static readonly Point Zero = new Point();
-        public double Distance(Point other) { return Math.Sqrt(Math.Pow(X - other.X, 2) + Math.Pow(Y - other.Y, 2)); }
         public override string ToString() { return string.Format(CultureInfo.InvariantCulture, "{{X={0} Y={1}}}", X, Y); }
     }
 
@@ -171,20 +155,10 @@ namespace Xamarin.Forms
     public struct Rectangle
     {
         public Rectangle(double x, double y, double width, double height) { X = x; Y = y; Width = width; Height = height; }
-        public Rectangle(Point loc, Size sz) : this(loc.X, loc.Y, sz.Width, sz.Height) { }
         public double X { get; set; }
         public double Y { get; set; }
         public double Width { get; set; }
         public double Height { get; set; }
-        public double Left => X;
-        public double Top => Y;
-        public double Right => X + Width;
-        public double Bottom => Y + Height;
-        public Point Location => new Point(X, Y);
-        public Size Size => new Size(Width, Height);
-        public Point Center => new Point(X + Width / 2, Y + Height / 2);
-        public static readonly Rectangle Zero = new Rectangle();
-        public bool Contains(Point p) { return p.X >= X && p.X <= Right && p.Y >= Y && p.Y <= Bottom; }
         public override string ToString() { return string.Format(CultureInfo.InvariantCulture, "{{X={0} Y={1} Width={2} Height={3}}}", X, Y, Width, Height); }
     }
 
@@ -196,11 +170,7 @@ namespace Xamarin.Forms
         public FontAttributes FontAttributes { get; private set; }
         public bool IsDefault => FontFamily == null && FontSize == 0 && NamedSize == NamedSize.Default && FontAttributes == FontAttributes.None;
         public static Font Default => default(Font);
-        public static Font SystemFontOfSize(double size) { return new Font { FontSize = size }; }
-        public static Font SystemFontOfSize(NamedSize size) { return new Font { NamedSize = size }; }
-        public static Font SystemFontOfSize(double size, FontAttributes attributes) { return new Font { FontSize = size, FontAttributes = attributes }; }
         public static Font OfSize(string name, double size) { return new Font { FontFamily = name, FontSize = size }; }
-        public static Font BoldSystemFontOfSize(double size) { return new Font { FontSize = size, FontAttributes = FontAttributes.Bold }; }
         public Font WithSize(double size) { var f = this; f.FontSize = size; return f; }
         public Font WithAttributes(FontAttributes attributes) { var f = this; f.FontAttributes = attributes; return f; }
     }
@@ -216,7 +186,6 @@ namespace Xamarin.Forms
         public static Keyboard Numeric { get; } = new Keyboard("Numeric");
         public static Keyboard Telephone { get; } = new Keyboard("Telephone");
         public static Keyboard Chat { get; } = new Keyboard("Chat");
-        public static Keyboard Create(KeyboardFlags flags) { return new Keyboard("Custom"); }
         public override string ToString() { return name; }
     }
 }

@@ -19,16 +19,6 @@ namespace Xamarin.Forms
 
 namespace Xamarin.Forms.Xaml
 {
-    [AttributeUsage(AttributeTargets.Assembly | AttributeTargets.Module | AttributeTargets.Class, Inherited = false)]
-    public sealed class XamlCompilationAttribute : Attribute
-    {
-        public XamlCompilationAttribute(XamlCompilationOptions xamlCompilationOptions) { XamlCompilationOptions = xamlCompilationOptions; }
-        public XamlCompilationOptions XamlCompilationOptions { get; set; }
-    }
-
-    [Flags]
-    public enum XamlCompilationOptions { Skip = 1 << 0, Compile = 1 << 1 }
-
     public class XamlParseException : Exception
     {
         public XamlParseException(string message) : base(message) { }

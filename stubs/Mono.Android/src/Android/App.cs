@@ -286,25 +286,47 @@ namespace Android.App
     {
         public Application Application { get { return (Application)Android.App.Application.Context; } }
 
-        protected virtual void OnCreate(Android.OS.Bundle savedInstanceState)
+        protected internal virtual void OnCreate(Android.OS.Bundle savedInstanceState)
         {
         }
 
-        protected virtual void OnResume()
+        protected internal virtual void OnResume()
         {
         }
 
-        protected virtual void OnPause()
+        protected internal virtual void OnPause()
         {
         }
 
-        // No other app is installed to answer: the request comes straight back cancelled.
+        protected internal virtual void OnDestroy()
+        {
+        }
+
+        // The gallery takes a pick request and the host answers it (Instrumentation.SendActivityResult);
+        // no other app is installed to answer anything else: that request comes straight back cancelled.
         public virtual void StartActivityForResult(Android.Content.Intent intent, int requestCode)
         {
-            OnActivityResult(requestCode, Result.Canceled, null);
+            if (intent.Action == Android.Content.Intent.ActionPick)
+                PendingRequestCode = requestCode;
+            else
+                OnActivityResult(requestCode, Result.Canceled, null);
         }
 
-        protected virtual void OnActivityResult(int requestCode, Result resultCode, Android.Content.Intent data)
+        internal int? PendingRequestCode;
+
+        public bool IsFinishing { get; private set; }
+
+        public void Finish()
+        {
+            IsFinishing = true;
+        }
+
+        public virtual void OnBackPressed()
+        {
+            Finish();
+        }
+
+        protected internal virtual void OnActivityResult(int requestCode, Result resultCode, Android.Content.Intent data)
         {
         }
     }

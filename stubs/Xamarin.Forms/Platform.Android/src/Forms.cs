@@ -72,6 +72,19 @@ namespace Xamarin.Forms.Platform.Android
             if (StandIn.CurrentPage != null)
                 Platform.OnPageShown(StandIn.CurrentPage);
         }
+
+        // The back key goes to the pages first; the app closes when none of them takes it.
+        public override void OnBackPressed()
+        {
+            if (!StandIn.Back())
+                base.OnBackPressed();
+        }
+
+        protected override void OnDestroy()
+        {
+            StandIn.PageShown -= Platform.OnPageShown;
+            base.OnDestroy();
+        }
     }
 
     public partial class Platform

@@ -12,6 +12,8 @@ using ValreVik.Models;
 using Xamarin.Forms;
 using Xunit;
 
+// HttpTools against a loopback HttpListener; the login record through SQLiteDb (in the "App" collection: it registers platform services)
+[Collection("App")]
 public class HttpToolsTests : IDisposable
 {
     readonly HttpListener listener = new HttpListener();
@@ -110,25 +112,25 @@ public class HttpToolsTests : IDisposable
         Assert.Equal(2.5, model.AppVersion);
         Assert.True(LoginLogService.SaveOrUpdate(7, "13800000000", DateTime.Now));
     }
-}
 
-// test-only platform services: SQLite over a temp file, a device with a version
-public class TempFileSQLite : ISQLite
-{
-    static readonly string Path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "valrevik-" + Guid.NewGuid().ToString("N") + ".db3");
-
-    public SQLiteConnection GetConnection()
+    // test-only platform services: SQLite over a temp file, a device with a version
+    public class TempFileSQLite : ISQLite
     {
-        return new SQLiteConnection(Path);
-    }
-}
+        static readonly string Path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "valrevik-" + Guid.NewGuid().ToString("N") + ".db3");
 
-public class TestDevice : IDevice
-{
-    public double GetDisplayWidth() { return 360; }
-    public double GetDisplayHeight() { return 640; }
-    public string GetDeviceId() { return "test"; }
-    public string GetDeviceInfo() { return "test"; }
-    public string GetAppVersion() { return "2.5"; }
-    public string GetSystemVersion() { return "10"; }
+        public SQLiteConnection GetConnection()
+        {
+            return new SQLiteConnection(Path);
+        }
+    }
+
+    public class TestDevice : IDevice
+    {
+        public double GetDisplayWidth() { return 360; }
+        public double GetDisplayHeight() { return 640; }
+        public string GetDeviceId() { return "test"; }
+        public string GetDeviceInfo() { return "test"; }
+        public string GetAppVersion() { return "2.5"; }
+        public string GetSystemVersion() { return "10"; }
+    }
 }
