@@ -33,11 +33,5 @@ namespace ValreVik.Droid
             base.OnActivityResult(requestCode, resultCode, data);
             FileDialogService.OnActivityResult(requestCode, resultCode, data);
         }
-
-        // 宿主(示例程序)代替相册回答选图: 以文件 Uri 交回, 如同相册的结果
-        public void PickResult(string file)
-        {
-            OnActivityResult(FileDialogService.PickImageRequestCode, Result.Ok, new Intent { Data = Android.Net.Uri.FromFile(new Java.IO.File(file)) });
-        }
     }
 }
