@@ -67,7 +67,7 @@ public class ControlsTests
         }
         finally
         {
-            server.StopAsync().Wait();
+            System.Threading.Tasks.Task.Run(() => server.StopAsync()).Wait();
         }
     }
 }

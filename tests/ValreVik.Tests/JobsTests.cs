@@ -16,7 +16,7 @@ public class JobsTests : IDisposable
 
     public void Dispose()
     {
-        server.StopAsync().Wait();
+        System.Threading.Tasks.Task.Run(() => server.StopAsync()).Wait();
     }
 
     Store Store { get { return server.Services.GetRequiredService<Store>(); } }
