@@ -180,6 +180,21 @@ namespace ValreVik.Example
             return sb.ToString();
         }
 
+        // 网页不画出来, 只列出它的链接 (open 跟随)
+        static string Links(string url)
+        {
+            try
+            {
+                var html = new System.Net.Http.HttpClient().GetStringAsync(url).Result;
+                var links = System.Text.RegularExpressions.Regex.Matches(html, "href=\"([^\"]+)\"[^>]*>([^<]*)<");
+                return string.Concat(links.Cast<System.Text.RegularExpressions.Match>().Select(m => "\n    [链接] " + m.Groups[2].Value + " " + m.Groups[1].Value));
+            }
+            catch (Exception)
+            {
+                return "";
+            }
+        }
+
         static void Render(StringBuilder sb, Element e, int depth, Dictionary<Element, string> names)
         {
             if (e == null)
@@ -200,7 +215,7 @@ namespace ValreVik.Example
             if (e is Image && ((Image)e).Source != null)
                 parts.Add("source=" + ((Image)e).Source);
             if (e is WebView && ((WebView)e).Source is UrlWebViewSource)
-                parts.Add("url=" + ((UrlWebViewSource)((WebView)e).Source).Url);
+                parts.Add("url=" + ((UrlWebViewSource)((WebView)e).Source).Url + Links(((UrlWebViewSource)((WebView)e).Source).Url));
             if (e is Picker)
                 parts.Add("[" + string.Join(", ", ((Picker)e).Items) + "] selected=" + ((Picker)e).SelectedIndex);
             // 只有布局的层级不占行

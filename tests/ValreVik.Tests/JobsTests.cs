@@ -9,33 +9,37 @@ using Xunit;
 
 // 每个任务从 MainActivity 启动, 对着 stubs/MallServer, 像用户一样点页面
 [Collection("App")]
-public class JobsTests : IDisposable
+public abstract class JobTest : IDisposable
 {
-    readonly WebApplication server = MallServer.Program.Start("--urls", "http://127.0.0.1:0");
-    readonly Host app = new Host();
+    protected readonly WebApplication server = MallServer.Program.Start("--urls", "http://127.0.0.1:0");
+    protected readonly Host app = new Host();
 
     public void Dispose()
     {
         System.Threading.Tasks.Task.Run(() => server.StopAsync()).Wait();
     }
 
-    Store Store { get { return server.Services.GetRequiredService<Store>(); } }
+    protected Store Store { get { return server.Services.GetRequiredService<Store>(); } }
 
-    string Screen { get { return app.Render(); } }
+    protected string Screen { get { return app.Render(); } }
 
     // 像安卓那样启动 MainActivity (在测试自己的线程上跑界面循环)
-    void Start()
+    protected void Start()
     {
         app.Start(new Uri(server.Urls.First()).Authority);
     }
 
-    void Login(string phone = "13800000000", string pwd = "123456")
+    protected void Login(string phone = "13800000000", string pwd = "123456")
     {
         app.Type("请输入手机号", phone);
         app.Type("请输入密码(区分大小写)", pwd);
         app.Tap("登录");
     }
 
+}
+
+public class AccountJobsTests : JobTest
+{
     [Fact]
     public void Login_with_a_wrong_password_stays_and_with_the_right_one_opens_the_main_page()
     {

@@ -284,7 +284,7 @@ namespace Xamarin.Forms
     public class WebView : View
     {
         public static readonly BindableProperty SourceProperty = P.Of<WebView, WebViewSource>("Source", null,
-            (b, o, n) => ((WebView)b).Load((WebViewSource)n, WebNavigationEvent.NewPage));
+            (b, o, n) => ((WebView)b).Load((WebViewSource)n, WebNavigationEvent.NewPage, false));
 
         public WebViewSource Source { get { return (WebViewSource)GetValue(SourceProperty); } set { SetValue(SourceProperty, value); } }
         public event EventHandler<WebNavigatingEventArgs> Navigating;
@@ -292,16 +292,18 @@ namespace Xamarin.Forms
         // A link followed inside the page.
         public void SendNavigating(string url)
         {
-            Load(new UrlWebViewSource { Url = url }, WebNavigationEvent.NewPage);
+            Load(new UrlWebViewSource { Url = url }, WebNavigationEvent.NewPage, true);
         }
 
-        void Load(WebViewSource source, WebNavigationEvent kind)
+        // As on Android: loading a Source raises no Navigating, only a link followed inside the page does.
+        void Load(WebViewSource source, WebNavigationEvent kind, bool followed)
         {
             if (source == null)
                 return;
             var url = (source as UrlWebViewSource)?.Url ?? (source as HtmlWebViewSource)?.BaseUrl;
             var args = new WebNavigatingEventArgs(kind, source, url);
-            Navigating?.Invoke(this, args);
+            if (followed)
+                Navigating?.Invoke(this, args);
             if (args.Cancel)
                 return;
             Navigated?.Invoke(this, new WebNavigatedEventArgs(kind, source, url, WebNavigationResult.Success));
