@@ -78,7 +78,8 @@ namespace ValreVik.Example
             return all.FirstOrDefault(e => names.ContainsKey(e) && names[e] == key)
                 ?? all.FirstOrDefault(e => TextOf(e) == key)
                 ?? all.FirstOrDefault(e => (e as Entry)?.Placeholder == key || (e as Page)?.Title == key)
-                ?? all.FirstOrDefault(e => TextOf(e) != null && TextOf(e).Contains(key));
+                ?? all.FirstOrDefault(e => TextOf(e) != null && TextOf(e).Contains(key))
+                ?? all.FirstOrDefault(e => e is Image && ("" + ((Image)e).Source).Contains(key));
         }
 
         Element Need(string key)
@@ -180,12 +181,13 @@ namespace ValreVik.Example
             return sb.ToString();
         }
 
-        // 网页不画出来, 只列出它的链接 (open 跟随)
-        static string Links(string url)
+        // 网页不画出来, 只列出它的链接 (open 跟随); 像 WebView 那样每次加载只取一次
+        static readonly System.Runtime.CompilerServices.ConditionalWeakTable<UrlWebViewSource, string> Loaded = new System.Runtime.CompilerServices.ConditionalWeakTable<UrlWebViewSource, string>();
+        static string Links(UrlWebViewSource source)
         {
             try
             {
-                var html = new System.Net.Http.HttpClient().GetStringAsync(url).Result;
+                var html = Loaded.GetValue(source, s => new System.Net.Http.HttpClient().GetStringAsync(s.Url).Result);
                 var links = System.Text.RegularExpressions.Regex.Matches(html, "href=\"([^\"]+)\"[^>]*>([^<]*)<");
                 return string.Concat(links.Cast<System.Text.RegularExpressions.Match>().Select(m => "\n    [链接] " + m.Groups[2].Value + " " + m.Groups[1].Value));
             }
@@ -215,7 +217,7 @@ namespace ValreVik.Example
             if (e is Image && ((Image)e).Source != null)
                 parts.Add("source=" + ((Image)e).Source);
             if (e is WebView && ((WebView)e).Source is UrlWebViewSource)
-                parts.Add("url=" + ((UrlWebViewSource)((WebView)e).Source).Url + Links(((UrlWebViewSource)((WebView)e).Source).Url));
+                parts.Add("url=" + ((UrlWebViewSource)((WebView)e).Source).Url + Links((UrlWebViewSource)((WebView)e).Source));
             if (e is Picker)
                 parts.Add("[" + string.Join(", ", ((Picker)e).Items) + "] selected=" + ((Picker)e).SelectedIndex);
             // 只有布局的层级不占行

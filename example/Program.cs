@@ -5,7 +5,7 @@ namespace ValreVik.Example
 {
     public static class Program
     {
-        const string Help = "命令: tap <文字|名字> | type <名字|提示> <文字> | select <名字> <项|序号> | answer <按钮> | open <链接> | pick <图片文件> | back | show | quit";
+        const string Help = "命令: tap <文字|名字|图片地址> | type <名字|提示> <文字> | select <名字> <项|序号> | answer <按钮> | open <链接> | pick <图片文件> | back | show | quit";
 
         public static int Main(string[] args)
         {

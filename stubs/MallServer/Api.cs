@@ -256,14 +256,14 @@ namespace MallServer
         object Home(Req r)
         {
             var onSale = S.OnSale().ToList();
-            Func<Product, ProductActivity> act = p => new ProductActivity { ProductId = p.ProductId, Title = p.Title, SubTitle = p.BusinessTitle, Image = p.BigImg, IsSellOut = p.IsSellOut, StartTime = p.StartTime.Ticks, EndTime = p.EndTime.Ticks };
+            Func<Product, ProductActivity> act = p => new ProductActivity { ProductId = p.ProductId, Title = p.Title, SubTitle = p.BusinessTitle, Image = p.BigImg, IsSellOut = p.IsSellOut, StartTime = Math.Max(0, (long)(p.StartTime - DateTime.Now).TotalSeconds), EndTime = p.EndTime.Ticks };
             return Ok(new HomePageModel_1_69
             {
                 RollAds = S.RollAds.Where(a => !a.IsClose).OrderBy(a => a.Sort).ToList(),
                 HomeMenus = S.HomeMenus,
                 News = S.News,
                 AdAreas = S.AdAreas,
-                XianLiangSyleDex = onSale.Where(p => p.TotalCount > 0).Select(p => new ActivityProduct { ProductId = p.ProductId, Title = p.Title, Image = p.SmallImg, Price = p.Price, OriginalPrice = p.OriginalPrice, StartTime = p.StartTime.Ticks, SaledCount = p.DeliverCount, RemainCount = Math.Max(0, p.TotalCount - p.DeliverCount) }).ToList(),
+                XianLiangSyleDex = onSale.Where(p => p.TotalCount > 0).Select(p => new ActivityProduct { ProductId = p.ProductId, Title = p.Title, Image = p.SmallImg, Price = p.Price, OriginalPrice = p.OriginalPrice, StartTime = Math.Max(0, (long)(p.StartTime - DateTime.Now).TotalSeconds), SaledCount = p.DeliverCount, RemainCount = Math.Max(0, p.TotalCount - p.DeliverCount) }).ToList(),
                 JinRiReMai = onSale.OrderByDescending(p => p.DeliverCount).Take(4).ToList(),
                 ZhengZaiJinXing = onSale.Select(act).ToList(),
                 JiJiangKaiShi = S.Products.Where(p => !p.IsDelete && p.Status == 1 && p.StartTime > DateTime.Now).Select(act).ToList(),

@@ -18,6 +18,7 @@ namespace MallServer
             v.ZanCount = zans.Count;
             v.HasZan = zans.Contains(r.User.UserId);
             v.ReplyCount = S.Replies.Count(x => x.MsgId == m.MsgId && !x.IsDelete);
+            v.Images = v.Images ?? new List<string>();
             v.EditorUser = m.EditorId == 0 ? null : Store.Copy(S.Shop(m.EditorId));
             return v;
         }

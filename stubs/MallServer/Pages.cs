@@ -107,7 +107,7 @@ namespace MallServer
             var body = new List<string> { Text(p.BusinessTitle), Text("零售价: ￥" + p.Price + " 分销价: ￥" + p.AgentPrice), Text("规格: " + p.Size) };
             if (p.ExpandInfos != null && p.ExpandInfos.SizePrice != null)
                 body.AddRange(p.ExpandInfos.SizePrice.Select(s => Text("规格: " + s.Size + " ￥" + s.Price)));
-            body.Add(Link("{host}/shopcart/settle/" + p.ProductId + "?count=1", "立即购买"));
+            body.Add(Link("{host}/shopcart/settle/" + p.ProductId + "?count=1&token=" + r.Session.Token, "立即购买"));
             var sp = S.MyProducts(r.User.UserId).FirstOrDefault(x => x.ProductId == p.ProductId);
             if (sp != null) body.Add(Link("hybrid://ValreVik.UIShop.ShareProductPage?shopproductid=" + sp.PKID, "分享到社交平台"));
             return Html(p.Title, body.ToArray());

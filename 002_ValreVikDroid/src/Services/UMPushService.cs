@@ -1,3 +1,4 @@
+// 友盟推送是外部服务: 设备 token 用一个本机生成并存在 preferences 里的值代替 (plain stand-in: the outside service is not rebuilt)
 using System;
 using Android.App;
 using Android.Content;
@@ -7,7 +8,6 @@ using Xamarin.Forms;
 [assembly: Dependency(typeof(ValreVik.Droid.Services.UMPushService))]
 namespace ValreVik.Droid.Services
 {
-    // 友盟推送是外部服务: 设备 token 用一个本机生成并存在 preferences 里的值代替
     public class UMPushService : IUMPush
     {
         public string GetDeviceToken()
