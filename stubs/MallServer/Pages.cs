@@ -50,6 +50,7 @@ namespace MallServer
             if (shop == null) return Html("店铺不存在", Link("hybrid://ValreVik.back", "返回"));
             var own = r.User != null && r.User.UserId == shop.AgentUserId;
             var body = new List<string> { Text("店主微信: " + shop.WeiXin), Link("tel:" + shop.Mobile, "联系店主 " + shop.Mobile) };
+            if (own) body.AddRange(new[] { Link("hybrid://ValreVik.UIShop.ShopEditPage", "装修店铺"), Link("hybrid://ValreVik.UIShop.ShopQrcodePage", "店铺二维码") });
             foreach (var sp in S.MyProducts(shop.AgentUserId).Where(x => x.Status == 1 && S.Product(x.ProductId) != null))
             {
                 body.Add(Link("{host}/official/productdetail?productid=" + sp.ProductId, S.Product(sp.ProductId).Title + " ￥" + sp.AgentShopPrice));

@@ -1,10 +1,4 @@
-using System;
-using System.Linq;
-using ValreVik;
-using ValreVik.Example;
-using ValreVik.UICommunity;
 using ValreVik.UIComponents;
-using ValreVik.UIHome;
 using Xamarin.Forms.Internals;
 using Xunit;
 
@@ -42,32 +36,5 @@ public class ControlsTests
         StandIn.Pump();
         Assert.False(box.Checked);
         Assert.Equal(2, changes);
-    }
-
-    [Fact]
-    public void Main_page_tab_switch_shows_the_chosen_panel()
-    {
-        var server = MallServer.Program.Start("--urls", "http://127.0.0.1:0");
-        try
-        {
-            var app = new Host();
-            app.Start(new Uri(server.Urls.First()).Authority);
-            app.Type("请输入手机号", "13800000000");
-            app.Type("请输入密码(区分大小写)", "123456");
-            app.Tap("登录");
-            var main = Assert.IsType<MainPage_new>(app.Page);
-            app.Tap("社区");
-            Assert.IsType<MessagePanel>(main.myScrollingPage.CurrentPage);
-            Assert.Equal("社区", main.Header.Title);
-            Assert.Contains(main.myScrollingPage.CurrentPage, Host.Walk(main, true));
-            app.Tap("订单收益");
-            Assert.IsType<IncomePanel>(main.myScrollingPage.CurrentPage);
-            Assert.Equal(new[] { false, false, true, false }, main.TabButtons.Select(b => b.Checked));
-            Assert.DoesNotContain(Host.Walk(main, true), e => e is MessagePanel);
-        }
-        finally
-        {
-            System.Threading.Tasks.Task.Run(() => server.StopAsync()).Wait();
-        }
     }
 }

@@ -18,8 +18,6 @@ namespace ValreVik.UIComponents
         public WebView Browser;
         protected MyHeader header;
         public MyHeader Header { get { return header; } }
-        protected MyHeader avr { get { return header; } }
-        protected MyHeader myHeader { get { return header; } }
         protected bool flag;
         protected Dictionary<string, string> DicWebTitle;
         public WebPage(string source,bool withrightbutton=true,bool tabBar=false)

@@ -14,7 +14,7 @@ namespace ValreVik.UIDelivery
         public DeliveryMngPage()
             : base(new AppUrl("/user/delivery"))
         {
-            var lbBack = avr.GetBackButton();
+            var lbBack = header.GetBackButton();
             lbBack.OnClick(() =>
             {
                 MessagingCenter.Send<DeliveryMngPage>(this, "DeliveryMng");

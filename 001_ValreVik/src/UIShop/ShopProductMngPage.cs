@@ -16,7 +16,7 @@ namespace ValreVik.UIShop
         {
             #region Header
    
-            var leftBackButton = avr.GetBackButton();
+            var leftBackButton = header.GetBackButton();
             leftBackButton.OnClick(async () =>
             {
                 MessagingCenter.Send(this, "ShopProductMng");

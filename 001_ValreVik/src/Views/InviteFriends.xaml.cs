@@ -141,7 +141,7 @@ namespace ValreVik.Views
             }
             public MyHeader Header
             {
-                get { return myHeader; }
+                get { return header; }
             }
         }
     }
