@@ -68,7 +68,8 @@ namespace ValreVik.Example
         public static string TextOf(Element e)
         {
             var p = e.GetType().GetProperty("Text", typeof(string));
-            return p == null ? null : p.GetValue(e) as string;
+            var text = p == null ? null : p.GetValue(e) as string;
+            return string.IsNullOrEmpty(text) && e is Label && ((Label)e).FormattedText != null ? ((Label)e).FormattedText.ToString() : text;
         }
 
         public Element Find(string key)
@@ -117,7 +118,7 @@ namespace ValreVik.Example
             {
                 var picker = (Picker)e;
                 int i;
-                picker.SelectedIndex = int.TryParse(item, out i) ? i : picker.Items.IndexOf(item);
+                picker.SelectedIndex = picker.Items.Contains(item) || !int.TryParse(item, out i) ? picker.Items.IndexOf(item) : i;
             }
             else if (e is ListView)
             {

@@ -52,7 +52,10 @@ namespace MallServer
                 ["/product/getitem"] = r => S.Product(r.Long("productid")) == null ? Fail<Product>("商品不存在", ErrorCode.ERROR_DATA_NO_EXIST) : Ok(S.Product(r.Long("productid"))),
                 ["/product/addtomyshop"] = A(AddToMyShop),
                 ["/agent/product/getproductbyshopidandproductid"] = A(r => SpResult(S.MyProducts(r.Long("shopid")).FirstOrDefault(x => x.ProductId == r.Long("productid")))),
-                ["/agent/product/getproductbyshopproductid"] = A(r => SpResult(S.ShopProducts.FirstOrDefault(x => x.PKID == r.Long("shopproductid") && !x.IsDelete))),
+                // shopproductid below 0: product -id not yet in the shop, answered as an unsaved draft (PKID 0) that ShareProductPage adds
+                ["/agent/product/getproductbyshopproductid"] = A(r => r.Long("shopproductid") < 0 && S.Product(-r.Long("shopproductid")) != null
+                    ? Ok(SpView(new AgentShopProducts { ProductId = (int)-r.Long("shopproductid"), AgentShopPrice = S.Product(-r.Long("shopproductid")).Price, Size = S.Product(-r.Long("shopproductid")).Size, Status = 1, ExpandInfos = S.Product(-r.Long("shopproductid")).ExpandInfos }))
+                    : SpResult(S.ShopProducts.FirstOrDefault(x => x.PKID == r.Long("shopproductid") && !x.IsDelete))),
                 ["/agent/product/products"] = A(ShopProducts),
                 ["/agent/product/getproductkeepersay"] = A(r => { string say; return Ok(S.KeeperSays.TryGetValue(r.Int("productid"), out say) ? say : ""); }),
                 ["/agent/product/edit"] = A(EditPrices),

@@ -111,6 +111,7 @@ namespace MallServer
             body.Add(Link("{host}/shopcart/settle/" + p.ProductId + "?count=1&token=" + r.Session.Token, "立即购买"));
             var sp = S.MyProducts(r.User.UserId).FirstOrDefault(x => x.ProductId == p.ProductId);
             if (sp != null) body.Add(Link("hybrid://ValreVik.UIShop.ShareProductPage?shopproductid=" + sp.PKID, "分享到社交平台"));
+            else if (p.JoinAgent) body.Add(Link("hybrid://ValreVik.UIShop.ShareProductPage?shopproductid=-" + p.ProductId, "加入我的店铺"));
             return Html(p.Title, body.ToArray());
         }
 

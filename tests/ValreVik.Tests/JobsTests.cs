@@ -50,4 +50,98 @@ public class AccountJobsTests : JobTest
         Assert.IsType<ValreVik.MainPage_new>(app.Page);
         Assert.Contains("五常稻花香大米", Screen);
     }
+
+    [Fact]
+    public void Register_with_the_sms_code_opens_the_apply_page()
+    {
+        Start();
+        app.Tap("注册");
+        app.Type("请输入本人手机号", "13800000099");
+        app.Tap("获取验证码");
+        app.Type("请输入短信验证码", Store.SmsCodes["13800000099"]);
+        app.Type("PwdEntry", "abc123");
+        app.Type("ComfirmPwdEntry", "abc123");
+        app.Tap("下一步");
+        Assert.IsType<ValreVik.UIAccount.BaomingPage<ValreVik.UIAccount.RegisterPage>>(app.Page);
+        Assert.Equal("abc123", Store.UserByPhone("13800000099").Pwd);
+    }
+
+    [Fact]
+    public void Reset_password_with_the_sms_code_then_log_in_with_the_new_one()
+    {
+        Start();
+        app.Tap("忘记密码?");
+        app.Type("EnPhone", "13800000010");
+        app.Tap("BtnGetAuthCode");
+        app.Type("EnAuthCode", Store.SmsCodes["13800000010"]);
+        app.Type("EnNewPwd", "newpw1");
+        app.Type("ComfirmPwdEntry", "newpw1");
+        app.Tap("BtnCommit");
+        Assert.IsType<ValreVik.UIAccount.LoginPage>(app.Page);
+        app.Type("请输入密码(区分大小写)", "newpw1");
+        app.Tap("登录");
+        Assert.IsType<ValreVik.MainPage_new>(app.Page);
+    }
+
+    [Fact]
+    public void Apply_to_be_an_agent_and_the_waiting_and_refused_accounts_see_their_state()
+    {
+        Start();
+        Login("13800000002");
+        Assert.Contains("正在审核中", Screen);
+        app.Back();
+        Login("13800000003");
+        Assert.Contains("暂未通过审核", Screen);
+        app.Back();
+        Login("13800000001");
+        app.Type("NameEntry", "钱多多");
+        app.Select("SexPicker", "女");
+        app.Select("ProvincePicker", "浙江省");
+        app.Select("CityPicker", "宁波市");
+        app.Select("BirtydayYearPicker", "36");
+        app.Select("BirtydayMonthPicker", "5月");
+        app.Type("ProfessionEntry", "教师");
+        app.Type("QQEntry", "12345");
+        app.Type("WeixinEntry", "qdd");
+        app.Tap("SubmitButton");
+        Assert.IsType<ValreVik.MainPage_new>(app.Page);
+        Assert.Equal("浙江省,宁波市", Store.UserByPhone("13800000001").Apply["address"]);
+    }
+
+    [Fact]
+    public void More_menu_sends_feedback_shows_contact_and_version_and_logs_out()
+    {
+        Start();
+        Login();
+        app.Tap("RightButton");
+        app.Tap("意见反馈");
+        app.Type("EdContent", "希望多上新品");
+        app.Tap("提交");
+        Assert.Contains(Store.Feedbacks, f => f.EndsWith("希望多上新品"));
+        app.Back();
+        app.Tap("联系我们");
+        Assert.IsType<ValreVik.UIMore.ContactusPage>(app.Page);
+        app.Back();
+        app.Tap("版本信息");
+        Assert.Contains("已是最新版本", Screen);
+        app.Back();
+        app.Tap("安全退出");
+        Assert.IsType<ValreVik.UIAccount.LoginPage>(app.Page);
+    }
+
+    [Fact]
+    public void The_status_poll_logs_out_when_the_server_says_offline()
+    {
+        // 像新进程那样: 本进程里之前的测试启动的应用, 其页面仍挂在静态的 OnlineListener 上, 清掉
+        typeof(RequestTask).GetField("OnlineListener", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, null);
+        Start();
+        Login();
+        foreach (var s in Store.Sessions.Values)
+            s.Online = false;
+        Xamarin.Forms.Internals.StandIn.Elapse(TimeSpan.FromSeconds(20));
+        app.Settle();
+        Assert.Contains("您已退出登陆状态", Xamarin.Forms.Internals.StandIn.PendingDialog.Message);
+        app.Answer("确定");
+        Assert.IsType<ValreVik.UIAccount.LoginPage>(app.Page);
+    }
 }

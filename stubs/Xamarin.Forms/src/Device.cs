@@ -29,19 +29,25 @@ namespace Xamarin.Forms
         {
             Timer timer = null;
             var busy = 0;
-            timer = new Timer(_ =>
+            TimerCallback tick = _ =>
             {
                 if (Interlocked.Exchange(ref busy, 1) == 1)
                     return;
                 StandIn.Post(() =>
                 {
                     if (!callback())
+                    {
                         timer.Dispose();
+                        lock (StandIn.Timers)
+                            StandIn.Timers.Remove(timer);
+                    }
                     else
                         Interlocked.Exchange(ref busy, 0);
                 });
-            }, null, interval, interval);
-            StandIn.Timers.Add(timer);
+            };
+            timer = new Timer(tick, null, interval, interval);
+            lock (StandIn.Timers)
+                StandIn.Timers[timer] = Tuple.Create(interval, tick);
         }
 
         public static double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes = false)

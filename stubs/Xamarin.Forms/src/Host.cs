@@ -101,7 +101,7 @@ namespace Xamarin.Forms.Internals
         static readonly UiContext ui = new UiContext();
         static List<Page> shown = new List<Page>();
         internal static readonly List<Dialog> Dialogs = new List<Dialog>();
-        internal static readonly List<Timer> Timers = new List<Timer>();
+        internal static readonly Dictionary<Timer, Tuple<TimeSpan, TimerCallback>> Timers = new Dictionary<Timer, Tuple<TimeSpan, TimerCallback>>();
 
         public static event Action<Page> PageShown;
         public static List<Uri> OpenedUris { get; } = new List<Uri>();
@@ -145,6 +145,16 @@ namespace Xamarin.Forms.Internals
                     return false;
                 ui.Wait(Math.Min(left, 50));
             }
+        }
+
+        // The host's clock: `elapsed` has passed, so every running timer whose interval fits in it ticks now (once).
+        public static void Elapse(TimeSpan elapsed)
+        {
+            List<TimerCallback> due;
+            lock (Timers)
+                due = Timers.Values.Where(t => t.Item1 <= elapsed).Select(t => t.Item2).ToList();
+            foreach (var tick in due)
+                tick(null);
         }
 
         public static Dialog PendingDialog { get { lock (Dialogs) return Dialogs.FirstOrDefault(); } }
