@@ -91,15 +91,25 @@ namespace ValreVik.Example
             return e;
         }
 
+        // 同一文字的标签和按钮都在时, 点那个接得住触摸的
+        static bool Tappable(Element e)
+        {
+            for (var x = e; x != null; x = x.Parent)
+                if (x is Button || x is Cell || (x as View)?.GestureRecognizers.Count > 0)
+                    return true;
+            return false;
+        }
+
         public void Tap(string key)
         {
-            StandIn.Tap(Need(key));
+            var e = Need(key);
+            StandIn.Tap(Tappable(e) ? e : Walk(Page, true).FirstOrDefault(x => x is Button && TextOf(x) == key) ?? e);
             Settle();
         }
 
         public void Type(string key, string text)
         {
-            var e = Need(key);
+            var e = Walk(Page, true).FirstOrDefault(x => (x is Entry || x is Editor || x is SearchBar) && TextOf(x) == key) ?? Need(key);
             if (e is Entry)
                 ((Entry)e).Text = text;
             else if (e is Editor)

@@ -308,6 +308,9 @@ namespace Xamarin.Forms
                 value = Converter.Convert(value, property.ReturnType, ConverterParameter, CultureInfo.CurrentUICulture);
             if (StringFormat != null)
                 value = string.Format(StringFormat, value);
+            // as XF: a value that can't be converted to the property's type only logs a warning
+            try { value = property.ConvertValue(value); }
+            catch (Exception) { return; }
             target.SetValueCore(property, value, false);
         }
 
