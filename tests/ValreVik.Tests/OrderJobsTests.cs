@@ -33,7 +33,8 @@ public class OrderJobsTests : JobTest
     public void The_income_panel_shows_the_polled_income_and_opens_the_orders_and_an_order_detail()
     {
         OpenTab();
-        WaitFor(() => Screen.Contains("\"54.2\""), 25);
+        Xamarin.Forms.Internals.StandIn.Elapse(TimeSpan.FromSeconds(20));
+        WaitFor(() => Screen.Contains("\"54.2\""), 5);
         Assert.Contains("#LblAmount \"54.2\"", Screen);
         app.Tap("订单管理");
         app.Open(Link("2026120300002"));
