@@ -49,6 +49,10 @@ namespace ValreVik.Example
                     }
                 }
             }
+            // 内容被移出所在页面的元素, 用 XAML 里的 x:Name
+            foreach (var e in Walk(Page))
+                if (!names.ContainsKey(e) && e.StyleId != null)
+                    names[e] = e.StyleId;
             return names;
         }
 
@@ -140,6 +144,16 @@ namespace ValreVik.Example
             }
             else
                 throw new ArgumentException(key + " 不是列表");
+            Settle();
+        }
+
+        // 像手指那样把列表滑到最后一项
+        public void Scroll(string key)
+        {
+            var list = Need(key) as ListView;
+            if (list == null || list.ItemsSource == null)
+                throw new ArgumentException(key + " 不是列表");
+            list.ScrollTo(list.ItemsSource.Cast<object>().LastOrDefault(), ScrollToPosition.End, true);
             Settle();
         }
 

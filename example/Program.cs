@@ -5,7 +5,7 @@ namespace ValreVik.Example
 {
     public static class Program
     {
-        const string Help = "命令: tap <文字|名字|图片地址> | type <名字|提示> <文字> | select <名字> <项|序号> | answer <按钮> | open <链接> | pick <图片文件> | back | show | quit";
+        const string Help = "命令: tap <文字|名字|图片地址> | type <名字|提示> <文字> | select <名字> <项|序号> | scroll <列表名字> | answer <按钮> | open <链接> | pick <图片文件> | back | show | quit";
 
         public static int Main(string[] args)
         {
@@ -35,6 +35,7 @@ namespace ValreVik.Example
                             var si = rest.Split(new[] { ' ' }, 2);
                             app.Select(si[0], si.Length > 1 ? si[1] : "0");
                             break;
+                        case "scroll": app.Scroll(rest); break;
                         case "answer": app.Answer(rest); break;
                         case "open": app.Open(rest); break;
                         case "pick": app.Pick(rest); break;

@@ -24,8 +24,13 @@ public class ShopJobsTests : JobTest
     }
 
     [Fact]
-    public void Home_feed_shows_its_plates_loads_the_next_page_of_products_and_opens_a_product()
+    public void Home_feed_shows_its_ads_and_plates_counts_down_loads_the_next_page_of_products_and_opens_a_product()
     {
+        // 第一次启动: 没有缓存的首页
+        Store.Products.Single(p => p.ProductId == 6).StartTime = DateTime.Now.AddSeconds(30);
+        var db = new ValreVik.Droid.Services.SQLiteService().GetConnection();
+        db.CreateTable<ValreVik.Models.Cache>();
+        db.DeleteAll<ValreVik.Models.Cache>();
         for (int i = 0; i < 8; i++)
         {
             var p = MallServer.Store.Copy(Store.Products[0]);
@@ -37,6 +42,12 @@ public class ShopJobsTests : JobTest
         Start();
         Login();
         Assert.Contains("#titleLabel \"今日热卖\"", Screen);
+        Assert.Matches("#ImageAds2 source=http://[^/]+/img/area2.jpg", Screen);
+        app.Tap("即将开始");
+        Assert.Matches("CountDown \"00:00:[23]\\d\"", Screen);
+        for (int i = 0; i < 30; i++, app.Settle())
+            StandIn.Elapse(TimeSpan.FromSeconds(1));
+        Assert.DoesNotContain("CountDown", Screen);
         Assert.Contains("\"第二页商品0\"", Screen.Substring(Screen.IndexOf("#mainfastImage1")));
         app.Tap("mainfastImage1");
         Assert.Contains("productdetail?productid=", Screen);

@@ -99,6 +99,10 @@ namespace Xamarin.Forms.Xaml
         void Fill(object obj, XElement e, NameScope scope)
         {
             var type = obj.GetType();
+            // as in Xamarin.Forms, every element made from XAML carries its page's name scope, so FindByName works wherever it is moved
+            var scoped = obj as Element;
+            if (scoped != null && scoped.NameScope == null)
+                scoped.NameScope = scope;
             var xname = e.Attribute(XName.Get("Name", XNs2009)) ?? e.Attribute(XName.Get("Name", XNs2006));
             if (xname != null)
             {
