@@ -17,6 +17,7 @@ public abstract class JobTest : IDisposable
     public void Dispose()
     {
         System.Threading.Tasks.Task.Run(() => server.StopAsync()).Wait();
+        Android.Content.PM.PackageManager.InstalledByTest.Clear();
     }
 
     protected Store Store { get { return server.Services.GetRequiredService<Store>(); } }
@@ -67,20 +68,27 @@ public class AccountJobsTests : JobTest
     }
 
     [Fact]
-    public void Reset_password_with_the_sms_code_then_log_in_with_the_new_one()
+    public void Reset_password_with_the_sms_code_then_log_in_with_the_new_one_which_is_saved()
     {
+        // 每次换个新密码: 本机数据库里留着以前保存的登录
+        var newPwd = "pw" + new Random().Next(10000, 99999);
         Start();
+        Login("13800000010");
+        app.Tap("RightButton");
+        app.Tap("安全退出");
         app.Tap("忘记密码?");
         app.Type("EnPhone", "13800000010");
         app.Tap("BtnGetAuthCode");
         app.Type("EnAuthCode", Store.SmsCodes["13800000010"]);
-        app.Type("EnNewPwd", "newpw1");
-        app.Type("ComfirmPwdEntry", "newpw1");
+        app.Type("EnNewPwd", newPwd);
+        app.Type("ComfirmPwdEntry", newPwd);
         app.Tap("BtnCommit");
         Assert.IsType<ValreVik.UIAccount.LoginPage>(app.Page);
-        app.Type("请输入密码(区分大小写)", "newpw1");
+        app.Type("请输入密码(区分大小写)", newPwd);
         app.Tap("登录");
         Assert.IsType<ValreVik.MainPage_new>(app.Page);
+        Start();
+        Assert.Equal(newPwd, ((Xamarin.Forms.Entry)app.Find("EnUserPwd")).Text);
     }
 
     [Fact]
@@ -130,11 +138,14 @@ public class AccountJobsTests : JobTest
     }
 
     [Fact]
-    public void The_status_poll_logs_out_when_the_server_says_offline()
+    public void The_status_poll_logs_out_when_the_server_says_offline_after_a_second_login()
     {
         // 像新进程那样: 本进程里之前的测试启动的应用, 其页面仍挂在静态的 OnlineListener 上, 清掉
         typeof(RequestTask).GetField("OnlineListener", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, null);
         Start();
+        Login();
+        app.Tap("RightButton");
+        app.Tap("安全退出");
         Login();
         foreach (var s in Store.Sessions.Values)
             s.Online = false;

@@ -69,6 +69,7 @@ public class OrderJobsTests : JobTest
         app.Tap("moreRewards");
         Assert.Contains("奖励于次月10日计入收益", Screen);
         app.Tap("myButton");
+        Assert.Matches("#shareImage source=http://[^/]+/img/yaoqing.png", Screen);
         app.Tap("shareImage");
         app.Tap("复制链接");
         Assert.Equal("我在友店开了家小店，你也来试试吧：http://m.shop.example/yaoqing/10001", D.Clipboard.GetText());
@@ -117,10 +118,22 @@ public class OrderJobsTests : JobTest
     }
 
     [Fact]
-    public void Paying_an_order_with_WeChat_says_the_client_is_not_installed()
+    public void Paying_an_order_made_in_the_app_with_WeChat_needs_the_client_and_is_refused_unpaid()
     {
-        OpenTab("订单管理");
+        Start();
+        Login();
+        app.Tap("商品库");
+        app.Open(Link("新疆阿克苏冰糖心苹果"));
+        app.Open(Link("立即购买"));
+        app.Open(Link("提交订单"));
+        var pay = Link("微信支付");
+        var order = Store.Orders.Last();
+        Assert.Contains("/pay/index/" + order.OrderId, pay);
         app.Open(Link("微信支付"));
         Assert.Contains("您没有安装微信客户端", Screen);
+        Android.Content.PM.PackageManager.InstalledByTest.Add("com.tencent.mm");
+        app.Open(Link("微信支付"));
+        Assert.Contains("#LblMsg \"失败\"", Screen);
+        Assert.Equal(1, order.Status);
     }
 }

@@ -19,6 +19,7 @@ namespace ValreVik.Models
               
            }
            query.LoginTime = DateTime.Now;           
+           query.Password = password ?? query.Password;
            return conn.Update(query) > 0 ;
            
        }

@@ -29,7 +29,7 @@ namespace ValreVik.UIComponents
 
 			RequestTask.OnlineListener += async (sender, args) =>
 			{
-				if (!args.Result)
+				if (!args.Result && Navigation.NavigationStack.Contains(this))
 				{
 					if (!RequestTask.IsExiting)
 					{

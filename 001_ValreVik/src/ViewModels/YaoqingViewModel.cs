@@ -16,6 +16,7 @@ namespace ValreVik.ViewModels
         bool hasMore = true;
         bool isLoading;
         string jiangliSummary;
+        NameValuePair<string, string> shareConent;
 
         public YaoqingViewModel()
         {
@@ -59,7 +60,11 @@ namespace ValreVik.ViewModels
         /// <summary>
         /// 分享图片(Key)和内容(Value)
         /// </summary>
-        public NameValuePair<string, string> ShareConent { get; set; }
+        public NameValuePair<string, string> ShareConent
+        {
+            get { return shareConent; }
+            set { shareConent = value; OnPropertyChanged(); }
+        }
 
         /// <summary>
         /// 邀请短信模板

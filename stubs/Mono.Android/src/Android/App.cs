@@ -189,9 +189,14 @@ namespace Android.Content.PM
     {
         internal static readonly PackageManager Instance = new PackageManager();
 
+        // Other apps that a test's own call marks installed; no start, setting or example command adds to it.
+        public static readonly HashSet<string> InstalledByTest = new HashSet<string>();
+
         // Only the app itself is installed; its facts come from its AndroidManifest.xml.
         public PackageInfo GetPackageInfo(string packageName, PackageInfoFlags flags)
         {
+            if (InstalledByTest.Contains(packageName))
+                return new PackageInfo { PackageName = packageName };
             var root = AppResources.Manifest?.Root;
             if (root == null || root.Attribute("package")?.Value != packageName)
                 throw new NameNotFoundException(packageName);

@@ -1,4 +1,4 @@
-// Stand-in for the WeChat SDK (libammsdk binding): answers as a phone without WeChat installed.
+// Stand-in for the WeChat SDK (libammsdk binding): refuses every request, so a payment always answers unpaid.
 using Android.Content;
 
 namespace Com.Tencent.Mm.Sdk.Modelbase
@@ -37,7 +37,7 @@ namespace Com.Tencent.Mm.Sdk.Openapi
             return new NotInstalledWXAPI();
         }
 
-        // 没有装微信: 注册与发送都不成
+        // 注册与发送都不成: 支付一律未付
         class NotInstalledWXAPI : IWXAPI
         {
             public bool RegisterApp(string appId)
