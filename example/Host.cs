@@ -31,6 +31,12 @@ namespace ValreVik.Example
         public void Settle()
         {
             StandIn.RunUntilIdle();
+            var web = Walk(Page, true).OfType<WebView>().FirstOrDefault(w => w.Source is UrlWebViewSource && !Loaded.TryGetValue((UrlWebViewSource)w.Source, out _));
+            if (web != null)
+            {
+                Load(web);
+                Settle();
+            }
         }
 
         // 名字: 页面及其控件里指向该元素的字段名
@@ -206,20 +212,38 @@ namespace ValreVik.Example
             return sb.ToString();
         }
 
-        // 网页不画出来, 只列出它的链接 (open 跟随); 像 WebView 那样每次加载只取一次
+        // 网页不画出来, 只列出它的链接 (open 跟随); 像 WebView 那样每次加载只取一次, 遇到跳转先问应用 (Navigating), 应用取消就停下
         static readonly System.Runtime.CompilerServices.ConditionalWeakTable<UrlWebViewSource, string> Loaded = new System.Runtime.CompilerServices.ConditionalWeakTable<UrlWebViewSource, string>();
-        static string Links(UrlWebViewSource source)
+        static void Load(WebView web)
         {
+            var source = (UrlWebViewSource)web.Source;
+            var html = "";
+            Loaded.AddOrUpdate(source, html);
             try
             {
-                var html = Loaded.GetValue(source, s => new System.Net.Http.HttpClient().GetStringAsync(s.Url).Result);
-                var links = System.Text.RegularExpressions.Regex.Matches(html, "href=\"([^\"]+)\"[^>]*>([^<]*)<");
-                return string.Concat(links.Cast<System.Text.RegularExpressions.Match>().Select(m => "\n    [链接] " + m.Groups[2].Value + " " + m.Groups[1].Value));
+                var http = new System.Net.Http.HttpClient(new System.Net.Http.HttpClientHandler { AllowAutoRedirect = false });
+                var url = new Uri(source.Url);
+                var res = http.GetAsync(url).Result;
+                while (res.Headers.Location != null)
+                {
+                    url = new Uri(url, res.Headers.Location);
+                    if (!web.SendNavigating(url.AbsoluteUri))
+                        return;
+                    res = http.GetAsync(url).Result;
+                }
+                html = res.Content.ReadAsStringAsync().Result;
             }
             catch (Exception)
             {
-                return "";
             }
+            Loaded.AddOrUpdate(source, html);
+        }
+
+        static string Links(UrlWebViewSource source)
+        {
+            string html;
+            var links = System.Text.RegularExpressions.Regex.Matches(Loaded.TryGetValue(source, out html) ? html : "", "href=\"([^\"]+)\"[^>]*>([^<]*)<");
+            return string.Concat(links.Cast<System.Text.RegularExpressions.Match>().Select(m => "\n    [链接] " + m.Groups[2].Value + " " + m.Groups[1].Value));
         }
 
         static void Render(StringBuilder sb, Element e, int depth, Dictionary<Element, string> names)

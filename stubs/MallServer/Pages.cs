@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
+using Cynovio.Syledex.AppModel;
 
 namespace MallServer
 {
@@ -19,8 +20,11 @@ namespace MallServer
             routes["/product"] = P(r => Html("商品库", S.OnSale().Where(p => p.JoinAgent).Select(p => Link("{host}/official/productdetail?productid=" + p.ProductId, p.Title + " 分销价￥" + p.AgentPrice + " 零售价￥" + p.Price)).ToArray()));
             routes["/agent/message"] = P(r => Html("消息中心", Messages(r, -1).Select(m => Link("hybrid://ValreVik.UICommunity.PostDetailPage?msgid=" + m.MsgId, m.Title)).ToArray()));
             routes["/official/productdetail"] = P(ProductDetail);
-            routes["/user/delivery"] = P(DeliveryList);
-            routes["/user/delivery/select"] = P(DeliverySelect);
+            // the delivery pages redirect once as they load (the app's pages skip the Navigating that raises on Android)
+            routes["/user/delivery"] = r => new Uri("/user/delivery/index" + r.Query, UriKind.Relative);
+            routes["/user/delivery/index"] = P(DeliveryList);
+            routes["/user/delivery/select"] = r => new Uri("/user/delivery/select/index" + r.Query, UriKind.Relative);
+            routes["/user/delivery/select/index"] = P(DeliverySelect);
             routes["/shopcart/submit"] = P(Submit);
             routes["/shopcart/settlesuccess"] = P(r => OrderDetail(r, S.Orders.FirstOrDefault(o => o.OrderId == r.Long("orderid") && o.BuyerId == r.User.UserId), "下单成功"));
             prefixes["/s/"] = ShopPage;
@@ -46,11 +50,18 @@ namespace MallServer
 
         object ShopPage(Req r)
         {
-            var shop = S.Shop(IdInPath(r));
+            long id;
+            long.TryParse(r.Path.Split('/')[2], out id);
+            var shop = S.Shop(id);
             if (shop == null) return Html("店铺不存在", Link("hybrid://ValreVik.back", "返回"));
+            if (r.Path.EndsWith("/productdetail"))
+            {
+                var item = S.MyProducts(shop.AgentUserId).FirstOrDefault(x => x.ProductId == r.Long("productid") && x.Status == 1);
+                return ProductDetail(r, item == null ? null : S.Product(item.ProductId), item);
+            }
             var own = r.User != null && r.User.UserId == shop.AgentUserId;
             var body = new List<string> { Text("店主微信: " + shop.WeiXin), Link("tel:" + shop.Mobile, "联系店主 " + shop.Mobile) };
-            if (own) body.AddRange(new[] { Link("hybrid://ValreVik.UIShop.ShopEditPage", "装修店铺"), Link("hybrid://ValreVik.UIShop.ShopQrcodePage", "店铺二维码") });
+            if (own) body.AddRange(new[] { Link("hybrid://ValreVik.UIShop.ShopEditPage", "装修店铺"), Link("hybrid://ValreVik.UIShop.ShopQrcodePage", "店铺二维码"), Link("hybrid://ValreVik.UIShop.ShopProductMngPage", "货架管理") });
             foreach (var sp in S.MyProducts(shop.AgentUserId).Where(x => x.Status == 1 && S.Product(x.ProductId) != null))
             {
                 body.Add(Link("{host}/official/productdetail?productid=" + sp.ProductId, S.Product(sp.ProductId).Title + " ￥" + sp.AgentShopPrice));
@@ -103,14 +114,20 @@ namespace MallServer
 
         object ProductDetail(Req r)
         {
-            var p = S.Product(r.Long("productid"));
+            return ProductDetail(r, S.Product(r.Long("productid")), null);
+        }
+
+        // the official product page, or a shop's page of it (sp: with the shop's price); the links need a login
+        object ProductDetail(Req r, Product p, AgentShopProducts sp)
+        {
             if (p == null) return Html("商品不存在", Link("hybrid://ValreVik.back", "返回"));
-            var body = new List<string> { Text(p.BusinessTitle), Text("零售价: ￥" + p.Price + " 分销价: ￥" + p.AgentPrice), Text("规格: " + p.Size) };
+            var body = new List<string> { Text(p.BusinessTitle), Text(sp == null ? "零售价: ￥" + p.Price + " 分销价: ￥" + p.AgentPrice : "店铺售价: ￥" + sp.AgentShopPrice), Text("规格: " + p.Size) };
             if (p.ExpandInfos != null && p.ExpandInfos.SizePrice != null)
                 body.AddRange(p.ExpandInfos.SizePrice.Select(s => Text("规格: " + s.Size + " ￥" + s.Price)));
+            if (r.User == null || r.User.Status != 2) return Html(p.Title, body.ToArray());
             body.Add(Link("{host}/shopcart/settle/" + p.ProductId + "?count=1&token=" + r.Session.Token, "立即购买"));
-            var sp = S.MyProducts(r.User.UserId).FirstOrDefault(x => x.ProductId == p.ProductId);
-            if (sp != null) body.Add(Link("hybrid://ValreVik.UIShop.ShareProductPage?shopproductid=" + sp.PKID, "分享到社交平台"));
+            var mine = S.MyProducts(r.User.UserId).FirstOrDefault(x => x.ProductId == p.ProductId);
+            if (mine != null) body.Add(Link("hybrid://ValreVik.UIShop.ShareProductPage?shopproductid=" + mine.PKID, "分享到社交平台"));
             else if (p.JoinAgent) body.Add(Link("hybrid://ValreVik.UIShop.ShareProductPage?shopproductid=-" + p.ProductId, "加入我的店铺"));
             return Html(p.Title, body.ToArray());
         }

@@ -54,6 +54,11 @@ namespace MallServer
                 res.StatusCode = 404;
                 await res.WriteAsync("not found");
             }
+            else if (result is Uri)
+            {
+                res.StatusCode = 302;
+                res.Headers.Location = result.ToString();
+            }
             else if (result is byte[])
             {
                 var b = (byte[])result;
@@ -72,7 +77,7 @@ namespace MallServer
     /// <summary>A request as the app sends it: raw unencoded query, form or raw body, mixed case, repeated names.</summary>
     public class Req
     {
-        public string Path, Host, Ip, RawBody = "";
+        public string Path, Query = "", Host, Ip, RawBody = "";
         public List<KeyValuePair<string, string>> Fields = new List<KeyValuePair<string, string>>();
         public byte[] Body = new byte[0];
         public Session Session;
@@ -93,6 +98,7 @@ namespace MallServer
             var q = target.IndexOf('?');
             r.Path = Unescape(q < 0 ? target : target.Substring(0, q)).TrimEnd('/').ToLowerInvariant();
             if (q >= 0) Parse(r.Fields, target.Substring(q + 1));
+            if (q >= 0) r.Query = target.Substring(q);
             if ((ctx.Request.ContentType ?? "").StartsWith("multipart/", StringComparison.OrdinalIgnoreCase))
             {
                 var form = await ctx.Request.ReadFormAsync();

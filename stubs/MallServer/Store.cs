@@ -127,13 +127,20 @@ namespace MallServer
         public User UserByPhone(string phone) { return Users.FirstOrDefault(u => u.Phone == (phone ?? "").Trim()); }
         public User UserById(long id) { return Users.FirstOrDefault(u => u.UserId == id); }
         public AgentShop Shop(long userId) { return Shops.FirstOrDefault(s => s.AgentUserId == userId); }
-        public Product Product(long id) { return Products.FirstOrDefault(p => p.ProductId == id && !p.IsDelete); }
+        public Product Product(long id) { return Paid(Products.FirstOrDefault(p => p.ProductId == id && !p.IsDelete)); }
         public Message Msg(long id) { return Messages.FirstOrDefault(m => m.MsgId == id && !m.IsDelete); }
         public HashSet<long> Set(Dictionary<long, HashSet<long>> d, long key) { HashSet<long> s; if (!d.TryGetValue(key, out s)) d[key] = s = new HashSet<long>(); return s; }
 
         public IEnumerable<Product> OnSale()
         {
-            return Products.Where(p => !p.IsDelete && p.Status == 1 && p.StartTime <= DateTime.Now && p.EndTime > DateTime.Now);
+            return Products.Where(p => !p.IsDelete && p.Status == 1 && p.StartTime <= DateTime.Now && p.EndTime > DateTime.Now).Select(Paid);
+        }
+
+        // 实际支付笔数: the product's orders that are paid (待发货 and on)
+        Product Paid(Product p)
+        {
+            if (p != null) p.PayCount = Orders.Count(o => o.ProductId == p.ProductId && o.Status >= 2);
+            return p;
         }
 
         public IEnumerable<AgentShopProducts> MyProducts(long userId)

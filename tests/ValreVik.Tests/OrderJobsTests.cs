@@ -81,13 +81,10 @@ public class OrderJobsTests : JobTest
         Start();
         Login();
         app.Tap("收货地址");
-        // 页面先跳过一次跳转(设备上页面加载时的那一次), 所以链接要点两次
-        app.Open(Link("王小店"));
         app.Open(Link("王小店"));
         app.Type("EnAddress", "广东省深圳市南山区科技园9号");
         app.Tap("保存");
         Assert.Equal("广东省深圳市南山区科技园9号", Store.Deliveries[0].Address);
-        app.Open(Link("添加收货地址"));
         app.Open(Link("添加收货地址"));
         app.Type("收货人姓名", "李四");
         app.Type("手机号码", "13700000000");
@@ -108,7 +105,6 @@ public class OrderJobsTests : JobTest
         app.Open(Link("立即购买"));
         Assert.IsType<ValreVik.UIShopCart.ShopCartSettlePage>(app.Page);
         app.Open(Link("选择收货地址"));
-        app.Open(Link("李四"));
         app.Open(Link("李四"));
         app.Open(Link("返回"));
         WaitFor(() => Link("选择收货地址").Contains("pkid=2"), 5);

@@ -54,7 +54,7 @@ public class ShopJobsTests : JobTest
     }
 
     [Fact]
-    public void My_shop_shows_its_web_page_and_follows_a_product_and_a_hybrid_link()
+    public void My_shop_shows_its_web_page_and_follows_a_product_a_hybrid_link_its_preview_and_the_shelf()
     {
         OpenMyShop();
         Assert.Contains("/s/10001?versionid=v163", Screen);
@@ -63,6 +63,15 @@ public class ShopJobsTests : JobTest
         app.Back();
         app.Open("hybrid://ValreVik.UIShop.ShareProductPage?shopproductid=1");
         Assert.IsType<ShareProductPage>(app.Page);
+        // 种子数据里该商品有一笔已付款的订单
+        Assert.Contains("\"销量:1\"", Screen);
+        app.Tap("预览产品");
+        Assert.Contains("[链接] 分享到社交平台 hybrid://ValreVik.UIShop.ShareProductPage?shopproductid=1", Screen);
+        app.Back();
+        app.Back();
+        Assert.Contains("[链接] 货架管理 hybrid://ValreVik.UIShop.ShopProductMngPage", Screen);
+        app.Open("hybrid://ValreVik.UIShop.ShopProductMngPage");
+        Assert.Contains("五常稻花香大米 10kg 店铺售价", Screen);
     }
 
     [Fact]

@@ -289,24 +289,25 @@ namespace Xamarin.Forms
         public WebViewSource Source { get { return (WebViewSource)GetValue(SourceProperty); } set { SetValue(SourceProperty, value); } }
         public event EventHandler<WebNavigatingEventArgs> Navigating;
         public event EventHandler<WebNavigatedEventArgs> Navigated;
-        // A link followed inside the page.
-        public void SendNavigating(string url)
+        // A link followed inside the page, or a redirect met while loading; false when the app cancels it.
+        public bool SendNavigating(string url)
         {
-            Load(new UrlWebViewSource { Url = url }, WebNavigationEvent.NewPage, true);
+            return Load(new UrlWebViewSource { Url = url }, WebNavigationEvent.NewPage, true);
         }
 
         // As on Android: loading a Source raises no Navigating, only a link followed inside the page does.
-        void Load(WebViewSource source, WebNavigationEvent kind, bool followed)
+        bool Load(WebViewSource source, WebNavigationEvent kind, bool followed)
         {
             if (source == null)
-                return;
+                return false;
             var url = (source as UrlWebViewSource)?.Url ?? (source as HtmlWebViewSource)?.BaseUrl;
             var args = new WebNavigatingEventArgs(kind, source, url);
             if (followed)
                 Navigating?.Invoke(this, args);
             if (args.Cancel)
-                return;
+                return false;
             Navigated?.Invoke(this, new WebNavigatedEventArgs(kind, source, url, WebNavigationResult.Success));
+            return true;
         }
     }
 
