@@ -46,13 +46,12 @@ namespace MallServer
         static string E(object s) { return WebUtility.HtmlEncode(s == null ? "" : s.ToString()); }
         static string Text(string s) { return "<p>" + E(s) + "</p>"; }
         static string Link(string href, string text) { return "<p><a href=\"" + href + "\">" + E(text) + "</a></p>"; }
-        static long IdInPath(Req r) { long id; long.TryParse(r.Path.Split('/').Last(), out id); return id; }
+        // the first number in the path: /pay/index/{id}, /s/{id}/productdetail
+        static long IdInPath(Req r) { return r.Path.Split('/').Select(x => { long id; return long.TryParse(x, out id) ? id : 0; }).FirstOrDefault(id => id != 0); }
 
         object ShopPage(Req r)
         {
-            long id;
-            long.TryParse(r.Path.Split('/')[2], out id);
-            var shop = S.Shop(id);
+            var shop = S.Shop(IdInPath(r));
             if (shop == null) return Html("店铺不存在", Link("hybrid://ValreVik.back", "返回"));
             if (r.Path.EndsWith("/productdetail"))
             {

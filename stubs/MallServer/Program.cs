@@ -97,8 +97,11 @@ namespace MallServer
             var target = ctx.Features.Get<IHttpRequestFeature>().RawTarget ?? "";
             var q = target.IndexOf('?');
             r.Path = Unescape(q < 0 ? target : target.Substring(0, q)).TrimEnd('/').ToLowerInvariant();
-            if (q >= 0) Parse(r.Fields, target.Substring(q + 1));
-            if (q >= 0) r.Query = target.Substring(q);
+            if (q >= 0)
+            {
+                r.Query = target.Substring(q);
+                Parse(r.Fields, r.Query.Substring(1));
+            }
             if ((ctx.Request.ContentType ?? "").StartsWith("multipart/", StringComparison.OrdinalIgnoreCase))
             {
                 var form = await ctx.Request.ReadFormAsync();
