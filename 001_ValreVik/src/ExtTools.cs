@@ -42,7 +42,7 @@ public static class ExtTools
 
     public static string WithToken(this string appurl)
     {
-        if (!appurl.StartsWith(Config.BaseUrl) && !appurl.Contains("token="))
+        if (!appurl.StartsWith(Config.BaseUrl) || appurl.Contains("token="))
             return appurl;
 
         appurl += (appurl.Contains("?") ? "&" : "?") + "token=" + Config.TokenKey;
