@@ -569,7 +569,8 @@ namespace ValreVik.UIAccount
                 };
                 lBtnRefresh.OnClick(() =>
                 {
-                    SubmitButton_Clicked(SubmitButton, new EventArgs());
+                    if (SubmitButton.IsEnabled)
+                        SubmitButton_Clicked(SubmitButton, new EventArgs());
 
                 });
                 myHeader.SetRightButton(lBtnRefresh);
