@@ -91,6 +91,8 @@ namespace ValreVik.UICommunity
                     catch (Exception ex)
                     {
                         LogHelper.Error(this.GetType().Name, "OnItemAppearing", ex);
+                        pageIndex -= 1;
+                        ChangeStateForIOS();
                     }
                 }
             }
@@ -190,8 +192,11 @@ namespace ValreVik.UICommunity
                 ChangeStateForIOS();
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                LogHelper.Error(this.GetType().Name, "Refresh", ex);
+                myNativeListView.IsRefreshing = false;
+                ChangeStateForIOS();
             }
         }
 
