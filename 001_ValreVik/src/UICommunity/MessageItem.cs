@@ -210,6 +210,10 @@ namespace ValreVik.UICommunity
                         shopName = shopName.GetAnonymity();
                     this.postFromLabel.Text = Device.OnPlatform("  ", "\t", "\t") + shopName;
                 }
+                else
+                {
+                    this.postFromLabel.Text = "";
+                }
                 DateTime createTime = new DateTime(itemData.CreateTime);
                 var cssm = "yyyy-M-d";
                 if (System.DateTime.Now.Year == createTime.Year) cssm = "M-d";
