@@ -209,7 +209,9 @@ namespace ValreVik.UICommunity
 				}
 				this.myNativeListView.IsRefreshing = false;
 				ChangeStateForIOS();
-			} catch (Exception) {
+			} catch (Exception ex) {
+				this.myNativeListView.IsRefreshing = false;
+				LogHelper.Error(this.GetType().Name, "Refresh", ex);
 				
 			}
 		}
@@ -261,6 +263,8 @@ namespace ValreVik.UICommunity
 				}
 			} catch (Exception ex) {
 				LogHelper.Error(this.GetType().Name, "OnItemAppearing", ex);
+				pageIndex--;
+				ChangeStateForIOS();
 			}
 		}
 
