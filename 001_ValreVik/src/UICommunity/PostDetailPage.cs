@@ -171,6 +171,10 @@ namespace ValreVik.UICommunity
         /// </summary>
         private void ShareMessage()
         {
+            if (itemData == null)
+            {
+                return;
+            }
             NSharePanel panel = new NSharePanel(mAbsoluteLayout);
             string coverStr = itemData.Cover;
             if (string.IsNullOrEmpty(coverStr) && itemData.Images != null && itemData.Images.Count > 0)
@@ -393,7 +397,7 @@ namespace ValreVik.UICommunity
                             stackLayoutContent.Children.Add(item2);
                         }
                     }
-                    if (itemData.EditorId != 10000)
+                    if (itemData.EditorId != 10000 && itemData.Images != null)
                     {
                         foreach (string image in itemData.Images)
                         {
@@ -791,7 +795,7 @@ namespace ValreVik.UICommunity
             }
             Regex script = new Regex(@"<script[\s\S]+</script *>", RegexOptions.IgnoreCase);
             Regex script1 = new Regex(@" href *= *[\s\S]*script *:", RegexOptions.IgnoreCase);
-            Regex script2 = new Regex(@" no[\s\S]*=", RegexOptions.IgnoreCase);
+            Regex script2 = new Regex(@" no[^\s=]*=", RegexOptions.IgnoreCase);
 
             Regex iframe = new Regex(@"<iframe[\s\S]+</iframe *>", RegexOptions.IgnoreCase);
             Regex noframes = new Regex(@"<frameset[\s\S]+</frameset *>", RegexOptions.IgnoreCase);
