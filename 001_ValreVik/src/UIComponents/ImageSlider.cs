@@ -17,14 +17,17 @@ namespace ValreVik.UIComponents
         
         public ImageSlider()
         {
+            var weakSelf = new WeakReference<ImageSlider>(this);
             Device.StartTimer(new TimeSpan(0, 0, Interval), () =>
             {
-                if (SkipThisCut)
+                ImageSlider self;
+                if (!weakSelf.TryGetTarget(out self)) return false;
+                if (self.SkipThisCut)
                 {
-                    SkipThisCut = false;
+                    self.SkipThisCut = false;
                     return true;
                 }
-                return CutAnimation(true);
+                return self.CutAnimation(true);
             });
         }
 
