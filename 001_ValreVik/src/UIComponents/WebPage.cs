@@ -230,6 +230,7 @@ namespace ValreVik.UIComponents
 				e.Cancel = true;
 				List<string> par = pp.Select(x => x.Value).ToList();
 				Type t = Type.GetType(HttpTools.GetHostUrl(e.Url));
+				if (t == null || !typeof(Page).IsAssignableFrom(t)) return;
 				var page = (Page)Activator.CreateInstance(t, par.ToArray());
 				await Navigation.PushAsyncExt(page);
 			}
