@@ -50,7 +50,8 @@ namespace ValreVik.UIHome
             MarketChange();//加载初始行情数据
             Menu_MyShop.OnClick(() =>
             {
-                ((MainPage_new)MainPage).TabButtons[1].Checked = true;
+                var tabPage = MainPage as MainPage_new;
+                if (tabPage != null) tabPage.TabButtons[1].Checked = true;
             });
             Menu_AddProducts.OnClick(async () =>
             {
