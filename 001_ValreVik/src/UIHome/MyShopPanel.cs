@@ -107,6 +107,7 @@ namespace ValreVik.UIHome
                 e.Cancel = true;
                 List<string> PARS = (from x in QS select x.Value).ToList();
                 Type Pagetype = Type.GetType(HttpTools.GetHostUrl(e.Url));
+                if (Pagetype == null || !typeof(Page).IsAssignableFrom(Pagetype)) return;
                 Page P = (Page)System.Activator.CreateInstance(Pagetype, PARS.ToArray());
                 await this.mainpage.Navigation.PushAsyncExt(P);
                 return;
