@@ -498,8 +498,9 @@ namespace ValreVik.UIHome
 			}
 
 			int timesLapse = (int)(DateTime.Now - DataLoadTime).TotalSeconds;
+			DataLoadTime = DataLoadTime.AddSeconds(timesLapse);
 
-			if (type == 0 && mainpage.data.ZhengZaiJinXing!=null) {
+			if (mainpage.data.ZhengZaiJinXing!=null) {
 				foreach (ProductActivity item in mainpage.data.ZhengZaiJinXing) {
 					item.StartTime = item.StartTime - timesLapse;
 					if (item.StartTime <= 0) {
@@ -508,7 +509,7 @@ namespace ValreVik.UIHome
 				}
 			}
 
-			if (type == 1&&mainpage.data.JiJiangKaiShi != null) {
+			if (mainpage.data.JiJiangKaiShi != null) {
 				foreach (ProductActivity item in mainpage.data.JiJiangKaiShi) {
 					item.StartTime = item.StartTime - timesLapse;
 					if (item.StartTime <= 0) {
