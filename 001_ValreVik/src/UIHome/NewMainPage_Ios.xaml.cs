@@ -361,7 +361,8 @@ namespace ValreVik.UIHome
         {
             if (mainpage == null) return;
             var seconds = (int)(DateTime.Now - DataLoadTime).TotalSeconds;
-            if (type == 0 && mainpage.data.ZhengZaiJinXing != null)
+            DataLoadTime = DataLoadTime.AddSeconds(seconds);
+            if (mainpage.data.ZhengZaiJinXing != null)
             {
                 foreach (var item in mainpage.data.ZhengZaiJinXing)
                 {
@@ -369,7 +370,7 @@ namespace ValreVik.UIHome
                     if (item.StartTime <= 0) item.StartTime = 0;
                 }
             }
-            if (type == 1 && mainpage.data.JiJiangKaiShi != null)
+            if (mainpage.data.JiJiangKaiShi != null)
                 foreach (var item in mainpage.data.JiJiangKaiShi)
                 {
                     item.StartTime = item.StartTime - seconds;
