@@ -215,10 +215,8 @@ namespace ValreVik.UIHome
                 {
                     //获取为推荐到批发市场的商品
                     var nexProduct = JsonHelper.Deserialize<ResultBase<Product>>(sp_json_product.ToString());
-                    if (nexProduct == null || !nexProduct.success || nexProduct.data == null || nexProduct.data.ProductId == 0)
+                    if (nexProduct != null && nexProduct.success && nexProduct.data != null && nexProduct.data.ProductId != 0)
                     {
-                        return;
-                    }
 
                     //查询对应的店铺商品
                     var nextShopProduct = JsonHelper.Deserialize<ResultBase<AgentShopProducts>>(sp_json_agentshopproducts.ToString());
@@ -240,6 +238,7 @@ namespace ValreVik.UIHome
                     recommendedProduct.Product = nexProduct.data;
                     recommendedProduct.IsRecommend = true;
                     recommendedProduct.RecommendTime = DateTime.MaxValue;
+                    }
                 }
                 if (sp_json_agentshopproducts_list.IsChanged)
                 {
@@ -270,6 +269,15 @@ namespace ValreVik.UIHome
         {
             try
             {
+                string agentshopproducts_list_re = await HttpTools.RequestAsync(new AppUrl("/agent/product/products",
+                    "keyword=" + Uri.EscapeDataString(SearchBar.Text ?? ""),
+                    string.Format("pagesize={0}", PagePicker.PageSize),
+                    string.Format("pg={0}", PagePicker.PageIndex)
+                    ));
+
+                sp_json_agentshopproducts_list.NewString = agentshopproducts_list_re;
+                sp_json_agentshopproducts_list.SaveCache("sp_json_agentshopproducts_list");
+
                 //等待将要上架店铺
                 var moaonsalejoinagentids = await HttpTools.RequestAsync<ResultBase<List<SampleProduct2>>>(new AppUrl("/product/getonsalejoinagentids"));
                 //加载失败则提示
@@ -326,18 +334,9 @@ namespace ValreVik.UIHome
 
                 sp_json_agentshopproducts.NewString = nextShopProduct_re;
 
-                string agentshopproducts_list_re = await HttpTools.RequestAsync(new AppUrl("/agent/product/products",
-                    "keyword=" + SearchBar.Text,
-                    string.Format("pagesize={0}", PagePicker.PageSize),
-                    string.Format("pg={0}", PagePicker.PageIndex)
-                    ));
-
-                sp_json_agentshopproducts_list.NewString = agentshopproducts_list_re;
-
                 //保存缓存
                 sp_json_product.SaveCache("sp_json_product");
                 sp_json_agentshopproducts.SaveCache("sp_json_agentshopproducts");
-                sp_json_agentshopproducts_list.SaveCache("sp_json_agentshopproducts_list");
 
 
 
