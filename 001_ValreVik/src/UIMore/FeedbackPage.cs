@@ -34,7 +34,7 @@ namespace ValreVik.UIMore
             }
             BtnCommit.Text = "正在提交";
             BtnCommit.IsEnabled = false;
-            string url = new Models.AppUrl("/public/feedback", "content=" + EdContent.Text);
+            string url = new Models.AppUrl("/public/feedback", "content=" + Uri.EscapeDataString(EdContent.Text));
             var result = await HttpTools.RequestAsync<Cynovio.Syledex.AppModel.ResultBase<int>>(url);
             if (result == null)
             {
