@@ -48,7 +48,7 @@ namespace ValreVik.UIPartial
                     var item = new BuyerShowItem(model);
                     item.ImageClickAction += imgurl =>
                     {
-                        if (imgurl != null && imgurl.Source == null)
+                        if (imgurl != null && imgurl.Source != null)
                             imgurl.Source = imgurl.Source.ToString().Replace("640x360x1", "900x0x1");
                         if (ImageClickEvent != null)
                             ImageClickEvent(this, new ImageClickEventArgs { Image = imgurl });
