@@ -229,6 +229,10 @@ namespace ValreVik.UIPartial
                 button.IsEnabled = false;
 
             }
+            else
+            {
+                return;
+            }
 
             if (IsDisplay)
                 return;
