@@ -21,7 +21,13 @@ namespace ValreVik.UIShop
         public ShareProductPage(string shopproductid)
         {
             var url = new AppUrl("/agent/product/GetProductByShopProductId", "shopproductid=" + shopproductid);
-            this.Model = HttpTools.Request<ResultBase<AgentShopProducts>>(url).data;
+            var result = HttpTools.Request<ResultBase<AgentShopProducts>>(url);
+            if (result == null)
+            {
+                DisplayBubble("您的网络状况不甚佳", 4);
+                return;
+            }
+            this.Model = result.data;
             InitComponents();
         }
         public ShareProductPage(AgentShopProducts model)
