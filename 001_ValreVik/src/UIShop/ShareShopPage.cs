@@ -94,10 +94,16 @@ namespace ValreVik.UIShop
 
         public ShareShopPage()
         {
+            LoadShop();
+        }
+
+        private async void LoadShop()
+        {
             var apiUrl = new AppUrl("/Agent/Shop/ShopInfo");
-            var result = HttpTools.Request<ResultBase<AgentShop>>(apiUrl);
+            var result = await HttpTools.RequestAsync<ResultBase<AgentShop>>(apiUrl);
             if (result == null || result.data == null)
             {
+                DisplayBubble("您的网络状况不甚佳");
                 return;
             }
 
