@@ -16,13 +16,20 @@ namespace ValreVik.UIShop
         bool firstImageIsDefault = true;
         public ShopEditPage()
         {
+            InitializeComponent();
+            DefaultContent = MyAbsoluteLayout;
+            LoadShopInfo();
+        }
+
+        async void LoadShopInfo()
+        {
             var TheUrl = new Models.AppUrl("/Agent/Shop/ShopInfo");
-            var result = HttpTools.Request<Cynovio.Syledex.AppModel.ResultBase<Cynovio.Syledex.AppModel.AgentShop>>(TheUrl);
+            var result = await HttpTools.RequestAsync<Cynovio.Syledex.AppModel.ResultBase<Cynovio.Syledex.AppModel.AgentShop>>(TheUrl);
             if (result == null || result.data == null)
             {
+                DisplayBubble("您的网络状况不甚佳", 4);
                 return;
             }
-            InitializeComponent();
             InitData(result.data);
         }
 
@@ -70,9 +77,9 @@ namespace ValreVik.UIShop
                 return;
             }
             var shopUrl = string.Format("/agent/shop/changeinfo?shopname={0}&weixin={1}&mobile={2}",
-                                         Shop.ShopName,
-                                         Shop.WeiXin,
-                                         Shop.Mobile);
+                                         Uri.EscapeDataString(Shop.ShopName),
+                                         Uri.EscapeDataString(Shop.WeiXin ?? ""),
+                                         Uri.EscapeDataString(Shop.Mobile ?? ""));
             var TheUrl = new Models.AppUrl(shopUrl);
             var Result = await HttpTools.RequestAsync<ResultBase>(TheUrl);
             if (Result == null)
@@ -150,7 +157,8 @@ namespace ValreVik.UIShop
 
                                 ClearAllSelected();
                                 if (!firstImageIsDefault)
-                                    myListView.Children.RemoveAt(0);
+                                    ImageSourceList.RemoveAt(0);
+                                firstImageIsDefault = false;
 
                                 ImageSourceList.Insert(0, new MyImageSource(imageResult.data, true));
                             });
@@ -231,7 +239,7 @@ namespace ValreVik.UIShop
             #region 获取店铺背景图列表
             var TheUrl = new Models.AppUrl("/agent/shop/getdefaultbanners");
             var result = await HttpTools.RequestAsync<ResultBase<List<string>>>(TheUrl);
-            if (result != null)
+            if (result != null && result.data != null)
             {
                 if (result.data.Where(a => a == SelectedUrl).Count() == 0)//SelectedUrl为用户上传的图片 
                 {
