@@ -62,7 +62,7 @@ namespace ValreVik.UITest
 
         protected void TabButtons_ClickedChanged(object sender, TabButtonClickedEventArgs e)
         {            
-            if(Children[0] == LstPages[e.Index])
+            if(e.Index < 0 || e.Index >= LstPages.Count || Children[0] == LstPages[e.Index])
                 return;
             this.Children.Clear();
             this.Children.Add(LstPages[e.Index]);
