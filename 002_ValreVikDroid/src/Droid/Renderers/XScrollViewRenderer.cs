@@ -22,11 +22,13 @@ namespace ValreVik.Droid.Droid.Renderers
             {
                 scroll = (XScrollView)Element;
             }
-            scroll.AScrollToAsync += OnAScrollToAsync;
+            if (scroll != null && e.NewElement != null)
+                scroll.AScrollToAsync += OnAScrollToAsync;
 
             if (e.OldElement != null)
                 e.OldElement.PropertyChanged -= OnElementPropertyChanged;
-            e.NewElement.PropertyChanged += OnElementPropertyChanged;
+            if (e.NewElement != null)
+                e.NewElement.PropertyChanged += OnElementPropertyChanged;
         }
 
        void OnAScrollToAsync(object sender, ScrollToEventArgs e)
