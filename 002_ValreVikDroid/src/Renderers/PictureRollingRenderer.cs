@@ -114,11 +114,8 @@ namespace ValreVik.Droid.Renderers
                     IndicatorPosition = _pictureScrolling.IndicatorPosition;
 
                     //设置适配器
-                    if (viewPager.Adapter == null)
-                    {
-                        viewPager.Adapter = new ImageAdapter(viewlist);
-                        viewPager.CurrentItem = 1000 * 10 - 1;
-                    }
+                    viewPager.Adapter = new ImageAdapter(viewlist);
+                    viewPager.CurrentItem = 1000 * 10 - 1;
 
 
 
