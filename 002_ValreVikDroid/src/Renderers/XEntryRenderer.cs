@@ -25,7 +25,7 @@ namespace ValreVik.Droid.Renderers
             }
             if (xEntry != null && xEntry.FontSize > 0) { Control.SetTextSize(ComplexUnitType.Sp, xEntry.FontSize); }
 
-            if (xEntry.IsSearchView)
+            if (xEntry != null && xEntry.IsSearchView)
             {
                 Control.ImeOptions = Android.Views.InputMethods.ImeAction.Search;
             }
