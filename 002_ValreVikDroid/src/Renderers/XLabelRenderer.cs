@@ -18,7 +18,7 @@ namespace ValreVik.Droid.Renderers
                 var xlabel = (XLabel)Element;
                 if (xlabel.ScaleX > 0) Control.TextScaleX = (float)xlabel.ScaleX;// 横向字体缩放
                 if (xlabel.LineSpacing > 0) Control.SetLineSpacing(xlabel.LineSpacing, xlabel.LineSpacing);
-                if (xlabel.FontStyle == FontStyle.StrikethroughText) Control.Paint.Flags = PaintFlags.StrikeThruText; // 删除线
+                if (xlabel.FontStyle == FontStyle.StrikethroughText) Control.Paint.Flags |= PaintFlags.StrikeThruText; // 删除线
             }
         }
         protected override void OnElementPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
@@ -34,7 +34,8 @@ namespace ValreVik.Droid.Renderers
                  e.PropertyName == Label.TextProperty.PropertyName)
             {
 
-                if (xlabel.FontStyle == FontStyle.StrikethroughText) Control.Paint.Flags = PaintFlags.StrikeThruText; // 删除线
+                if (xlabel.FontStyle == FontStyle.StrikethroughText) Control.Paint.Flags |= PaintFlags.StrikeThruText; // 删除线
+                else Control.Paint.Flags &= ~PaintFlags.StrikeThruText;
             }
 
             if (e.PropertyName == XLabel.ScaleXProperty.PropertyName)
