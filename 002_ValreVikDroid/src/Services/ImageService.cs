@@ -14,10 +14,17 @@ namespace ValreVik.Droid.Services
         public async void Load(string path, Action<byte[]> callback)
         {
             byte[] data;
-            if (path.StartsWith("http"))
-                data = await new HttpClient().GetByteArrayAsync(path);
-            else
-                data = File.ReadAllBytes(path);
+            try
+            {
+                if (path.StartsWith("http"))
+                    data = await new HttpClient().GetByteArrayAsync(path);
+                else
+                    data = File.ReadAllBytes(path);
+            }
+            catch
+            {
+                data = null;
+            }
             callback(data);
         }
 
