@@ -128,6 +128,7 @@ public static class XExtends
                             var paramsValue = queryParams.Select(x => x.Value).ToList();
 
                             var pageType = Type.GetType(HttpTools.GetHostUrl(hybirdUri));
+                            if (pageType == null || !typeof(Page).IsAssignableFrom(pageType)) return;
                             var _view = (Page)Activator.CreateInstance(pageType, paramsValue.ToArray());
 
                             await navigation.PushAsyncExt(_view, animated);
