@@ -112,8 +112,8 @@ namespace ValreVik.UICommunity {
             int groupId = GourpList[this.myPicker.SelectedIndex].GroupId;
             var val = new List<string> 
                 { "groupid=" + groupId, 
-                  "title=" + titleXentry.Text, 
-                  "content=" + contentXeditor.Text, 
+                  "title=" + Uri.EscapeDataString(titleXentry.Text), 
+                  "content=" + Uri.EscapeDataString(contentXeditor.Text), 
                   "anonymity=" + checkBox.Checked
                 };
             foreach (var item in this.uploadControl.UploadUrlList) {
