@@ -85,7 +85,7 @@ namespace ValreVik.UICommunity
             }
             this.IsSubmit = true;
             var result = await HttpTools.RequestAsync<ResultBase<MessageReply>>((string)new AppUrl("/agent/message/reply"),
-                "msgid=" + Pck.MsgId, "content=" + EdContent.Text, "parentfloor=" + Pck.Floor, "parentid=" + Pck.PKID, "anonymity=" + checkBox.Checked);
+                "msgid=" + Pck.MsgId, "content=" + Uri.EscapeDataString(EdContent.Text), "parentfloor=" + Pck.Floor, "parentid=" + Pck.PKID, "anonymity=" + checkBox.Checked);
             this.IsSubmit = false;
             if (result != null && result.success)
             {
