@@ -203,7 +203,7 @@ namespace ValreVik.UIAccount
 
             var birtydayMonth = this.BirtydayMonthPicker.Items[this.BirtydayMonthPicker.SelectedIndex].ToString();
 
-            string request = new AppUrl("/home/apply", "mobilephone=" + label_2.FormattedText.Spans[1].Text, "realname=" + NameEntry.Text, "sex=" + (this.SexPicker.SelectedIndex + 1), "address=" + ProvincePicker.Items[ProvincePicker.SelectedIndex] + "," + CityPicker.Items[CityPicker.SelectedIndex], "birthday_year=" + BirtydayYearPicker.Items[BirtydayYearPicker.SelectedIndex], "birthday_month=" + birtydayMonth.Substring(0, birtydayMonth.Length - 1), "job=" + ProfessionEntry.Text, "qq=" + QQEntry.Text, "weixin=" + WeixinEntry.Text, "sinawbnick=" + WeiboEntry.Text, "resume=" + SelfIntroductionEntry.Text);
+            string request = new AppUrl("/home/apply", "mobilephone=" + label_2.FormattedText.Spans[1].Text, "realname=" + Uri.EscapeDataString(NameEntry.Text), "sex=" + (this.SexPicker.SelectedIndex + 1), "address=" + ProvincePicker.Items[ProvincePicker.SelectedIndex] + "," + CityPicker.Items[CityPicker.SelectedIndex], "birthday_year=" + BirtydayYearPicker.Items[BirtydayYearPicker.SelectedIndex], "birthday_month=" + birtydayMonth.Substring(0, birtydayMonth.Length - 1), "job=" + Uri.EscapeDataString(ProfessionEntry.Text), "qq=" + Uri.EscapeDataString(QQEntry.Text), "weixin=" + Uri.EscapeDataString(WeixinEntry.Text), "sinawbnick=" + Uri.EscapeDataString(WeiboEntry.Text ?? ""), "resume=" + Uri.EscapeDataString(SelfIntroductionEntry.Text ?? ""));
 
             ResultBase<long> result = await HttpTools.RequestAsync<ResultBase<long>>(request);
 
