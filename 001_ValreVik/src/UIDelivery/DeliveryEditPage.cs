@@ -1,3 +1,4 @@
+using System;
 using System.Text.RegularExpressions;
 using ValreVik.Models;
 using ValreVik.UIComponents;
@@ -93,7 +94,7 @@ namespace ValreVik.UIDelivery
             }
             BtnSave.IsEnabled = false;
             var result = await HttpTools.RequestAsync<ResultBase<int>>(new AppUrl("/user/delivery/save",
-                "pkid=" + Pkid, "name=" + EnName.Text, "phone=" + EnPhone.Text, "address=" + EnAddress.Text));
+                "pkid=" + Pkid, "name=" + Uri.EscapeDataString(EnName.Text), "phone=" + EnPhone.Text, "address=" + Uri.EscapeDataString(EnAddress.Text)));
             BtnSave.IsEnabled = true;
             if (result == null)
             {
