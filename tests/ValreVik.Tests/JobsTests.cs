@@ -126,6 +126,9 @@ public class AccountJobsTests : JobTest
         app.Type("EdContent", "希望多上新品");
         app.Tap("提交");
         Assert.Contains(Store.Feedbacks, f => f.EndsWith("希望多上新品"));
+        app.Type("EdContent", "发货快&包装好");
+        app.Tap("提交");
+        Assert.Contains(Store.Feedbacks, f => f.EndsWith("发货快&包装好"));
         app.Back();
         app.Tap("联系我们");
         Assert.IsType<ValreVik.UIMore.ContactusPage>(app.Page);

@@ -92,6 +92,10 @@ public class OrderJobsTests : JobTest
         app.Tap("保存");
         Assert.IsType<ValreVik.UIDelivery.DeliveryMngPage>(app.Page);
         Assert.Contains("李四 13700000000 北京市海淀区中关村1号", Screen);
+        app.Open(Link("李四"));
+        app.Type("EnAddress", "北京市海淀区中关村1号3#楼");
+        app.Tap("保存");
+        Assert.Equal("北京市海淀区中关村1号3#楼", Store.Deliveries.Last().Address);
     }
 
     [Fact]

@@ -84,6 +84,9 @@ public class ShopJobsTests : JobTest
         app.Type("小王的优选铺", "小王新店");
         app.Tap("保存");
         Assert.Equal("小王新店", Store.Shop(10001).ShopName);
+        app.Type("小王新店", "小王&小李的店");
+        app.Tap("保存");
+        Assert.Equal("小王&小李的店", Store.Shop(10001).ShopName);
         app.Tap("店铺头像");
         app.Pick(png);
         WaitFor(() => Screen.Contains("/upload/img/1.jpg"));
