@@ -217,27 +217,26 @@ namespace ValreVik.UIHome
                     var nexProduct = JsonHelper.Deserialize<ResultBase<Product>>(sp_json_product.ToString());
                     if (nexProduct != null && nexProduct.success && nexProduct.data != null && nexProduct.data.ProductId != 0)
                     {
-
-                    //查询对应的店铺商品
-                    var nextShopProduct = JsonHelper.Deserialize<ResultBase<AgentShopProducts>>(sp_json_agentshopproducts.ToString());
-                    if (nextShopProduct == null || !nextShopProduct.success || nextShopProduct.data == null || nextShopProduct.data.PKID == 0)
-                    {
-                        if (nextShopProduct == null)
-                            nextShopProduct = new ResultBase<AgentShopProducts>();
-                        nextShopProduct.data = new AgentShopProducts
+                        //查询对应的店铺商品
+                        var nextShopProduct = JsonHelper.Deserialize<ResultBase<AgentShopProducts>>(sp_json_agentshopproducts.ToString());
+                        if (nextShopProduct == null || !nextShopProduct.success || nextShopProduct.data == null || nextShopProduct.data.PKID == 0)
                         {
-                            ProductId = nexProduct.data.ProductId,
-                            AgentShopPrice = nexProduct.data.Price,
-                            Size = nexProduct.data.Size,
-                            CreateTime = nexProduct.data.CreateTime,
-                            Status = 1,
-                            ExpandInfos = nexProduct.data.ExpandInfos
-                        };
-                    }
-                    recommendedProduct = nextShopProduct.data;
-                    recommendedProduct.Product = nexProduct.data;
-                    recommendedProduct.IsRecommend = true;
-                    recommendedProduct.RecommendTime = DateTime.MaxValue;
+                            if (nextShopProduct == null)
+                                nextShopProduct = new ResultBase<AgentShopProducts>();
+                            nextShopProduct.data = new AgentShopProducts
+                            {
+                                ProductId = nexProduct.data.ProductId,
+                                AgentShopPrice = nexProduct.data.Price,
+                                Size = nexProduct.data.Size,
+                                CreateTime = nexProduct.data.CreateTime,
+                                Status = 1,
+                                ExpandInfos = nexProduct.data.ExpandInfos
+                            };
+                        }
+                        recommendedProduct = nextShopProduct.data;
+                        recommendedProduct.Product = nexProduct.data;
+                        recommendedProduct.IsRecommend = true;
+                        recommendedProduct.RecommendTime = DateTime.MaxValue;
                     }
                 }
                 if (sp_json_agentshopproducts_list.IsChanged)
