@@ -243,8 +243,7 @@ namespace ValreVik.UICommunity
 				//页码+1为请求的页码
 				pageIndex++;
 				var json = await HttpTools.RequestAsync(new AppUrl("/agent/message/list", "groupid=" + groupId, "pg=" + pageIndex));
-				string temp = json;
-				var models = JsonHelper.Deserialize<ResultBase<PagerModel<List<Message>>>>(temp);
+				var models = JsonHelper.Deserialize<ResultBase<PagerModel<List<Message>>>>(json);
 				if (models != null && models.data != null && models.data.Data.Count > 0) {
 					foreach (var model in models.data.Data) {
 						this.PageCache[groupId].MessageData.Add(model);

@@ -49,8 +49,7 @@ namespace ValreVik.UIShop
 
             RegistShareItemValidateAction(SharePanel);
 
-            var tmp = await HttpTools.RequestAsync<ResultBase<string>>(new AppUrl("/public/GetShopShareDoc"));
-            var ShopShareDoc = tmp;
+            var ShopShareDoc = await HttpTools.RequestAsync<ResultBase<string>>(new AppUrl("/public/GetShopShareDoc"));
             if (ShopShareDoc == null)
             {
                 DisplayBubble("您的网络状况不甚佳");
