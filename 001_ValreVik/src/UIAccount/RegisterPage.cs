@@ -99,50 +99,50 @@ namespace ValreVik.UIAccount
         }
         async void NextButton_Clicked(object sender, EventArgs e)
         {
-            ((Xamarin.Forms.VisualElement)NextButton).IsEnabled = false;
+            NextButton.IsEnabled = false;
             UnFocusEntry();
             if (string.IsNullOrEmpty(this.PhoneNumEntry.Text))
             {
                 DisplayBubble("请输入手机号");
-                ((Xamarin.Forms.VisualElement)NextButton).IsEnabled = true;
+                NextButton.IsEnabled = true;
                 return;
             }
             if (string.IsNullOrEmpty(this.ValidateCodeEntry.Text))
             {
                 DisplayBubble("请输入验证码");
-                ((Xamarin.Forms.VisualElement)NextButton).IsEnabled = true;
+                NextButton.IsEnabled = true;
                 return;
             }
             if (string.IsNullOrEmpty(this.PwdEntry.Text))
             {
                 DisplayBubble("请输入密码");
-                ((Xamarin.Forms.VisualElement)NextButton).IsEnabled = true;
+                NextButton.IsEnabled = true;
                 return;
             }
             if (string.IsNullOrEmpty(this.ComfirmPwdEntry.Text))
             {
                 DisplayBubble("请输入确认密码");
-                ((Xamarin.Forms.VisualElement)NextButton).IsEnabled = true;
+                NextButton.IsEnabled = true;
                 return;
             }
             if (this.PwdEntry.Text != this.ComfirmPwdEntry.Text)
             {
                 DisplayBubble("两次输入的密码不一致，请确认！");
-                ((Xamarin.Forms.VisualElement)NextButton).IsEnabled = true;
+                NextButton.IsEnabled = true;
                 return;
             }
             if (!Regex.IsMatch(this.ComfirmPwdEntry.Text, CommTools.Regex_Pwd))
             {
                 DisplayBubble("密码由6-20位英文,数字,字符组成");
-                ((Xamarin.Forms.VisualElement)NextButton).IsEnabled = true;
+                NextButton.IsEnabled = true;
                 return;
             }
             //1.请求服务
            var res =await HttpTools.RequestAsync<ResultBase<int>>(new AppUrl(
                   "/account/regist", "phone=" + this.PhoneNumEntry.Text.Trim(),
                   "smscode=" + this.ValidateCodeEntry.Text.Trim(), "pwd=" + this.ComfirmPwdEntry.Text));
-            if (res == null) { DisplayBubble("网络请求失败"); ((Xamarin.Forms.VisualElement)NextButton).IsEnabled = true; return; }
-            if (!res.success) { DisplayBubble(res.msg); ((Xamarin.Forms.VisualElement)NextButton).IsEnabled = true; return; }
+            if (res == null) { DisplayBubble("网络请求失败"); NextButton.IsEnabled = true; return; }
+            if (!res.success) { DisplayBubble(res.msg); NextButton.IsEnabled = true; return; }
             Config.LoginUserId = res.data;
             LoginLogService.SaveOrUpdate(res.data, PhoneNumEntry.Text, DateTime.Now);
             //2.根据信息跳转
@@ -175,7 +175,7 @@ namespace ValreVik.UIAccount
                                  "deviceinfo=" + D.Device.GetDeviceInfo() + ",appversion=" + D.Device.GetAppVersion()));
             D.Insights.IdentityRevert();
             D.Insights.Identity(res.data.ToString(), "userid", res.data.ToString());
-            ((Xamarin.Forms.VisualElement)NextButton).IsEnabled = true;
+            NextButton.IsEnabled = true;
         }
 
 

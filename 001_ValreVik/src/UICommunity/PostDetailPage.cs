@@ -248,17 +248,17 @@ namespace ValreVik.UICommunity
             var result = await HttpTools.RequestAsync<AppModel.ResultBase<AppModel.PagerModel<List<AppModel.MessageReply>>>>((string)new AppUrl("/agent/message/replylist", new[] { "msgid=" + MsgId, "pg=" + pageIndex }));
             if (result != null && result.data != null && result.data.Data.Count > 0)
             {
-                ((ListView)myListView).ItemsSource = null;
+                myListView.ItemsSource = null;
                 if (OCollectionMessageReply != null)
                     OCollectionMessageReply.Clear();
                 OCollectionMessageReply = new ObservableCollection<AppModel.MessageReply>(result.data.Data);
-                ((ListView)myListView).ItemsSource = OCollectionMessageReply;
+                myListView.ItemsSource = OCollectionMessageReply;
                 if (!result.data.HasMore)
                 {
                     ChangState(NoMoreType.NoMore);
                 }
             }
-            else if (!(((ListView)myListView).ItemsSource is ObservableCollection<AppModel.MessageReply>) || (((ListView)myListView).ItemsSource as ObservableCollection<AppModel.MessageReply>).Count <= 0)
+            else if (!(myListView.ItemsSource is ObservableCollection<AppModel.MessageReply>) || (myListView.ItemsSource as ObservableCollection<AppModel.MessageReply>).Count <= 0)
             {
                 ChangState(NoMoreType.SF);
             }

@@ -20,7 +20,7 @@ namespace ValreVik.UICommunity
                 button.reviewIconLabel.TextColor = button.ActiveColor;
             }
         }
-        public int ReplyCount { get { return (int)GetValue(ReplyCountProperty); } set { SetValue(ReplyCountProperty, (int)value); } }
+        public int ReplyCount { get { return (int)GetValue(ReplyCountProperty); } set { SetValue(ReplyCountProperty, value); } }
 
         public bool HasReply { get; set; }
 

@@ -18,7 +18,7 @@ namespace ValreVik.UICommunity
             else
                 button.supportLabel.Text = newValue.ToString();
         }
-        public int ZanCount { get { return (int)GetValue(ZanCountProperty); } set { SetValue(ZanCountProperty, (int)value); } }
+        public int ZanCount { get { return (int)GetValue(ZanCountProperty); } set { SetValue(ZanCountProperty, value); } }
 
         public static readonly BindableProperty HasZanProperty = BindableProperty.Create<ZanButton, bool>(p => p.HasZan, default(bool), BindingMode.TwoWay, null, OnHasZanChanged);
         private static void OnHasZanChanged(BindableObject bindable, bool oldValue, bool newValue)
@@ -29,7 +29,7 @@ namespace ValreVik.UICommunity
             else
                 button.supportIconLabel.TextColor = button.DefaultColor;
         }
-        public bool HasZan { get { return (bool)GetValue(HasZanProperty); } set { SetValue(HasZanProperty, (bool)value); } }
+        public bool HasZan { get { return (bool)GetValue(HasZanProperty); } set { SetValue(HasZanProperty, value); } }
 
         Xamarin.Forms.Color DefaultColor = (Xamarin.Forms.Color)Xamarin.Forms.Application.Current.Resources["MainPageGrayTextColor"];
         Xamarin.Forms.Color ActiveColor = Xamarin.Forms.Color.FromHex("#FF8597");

@@ -66,7 +66,7 @@ namespace ValreVik.UIHome
                 e.Cancel = true;
                 return;
             }
-            if (e.Url.ToLower().StartsWith("hybrid://valrevik.back") || ((WebNavigationEvent)(e.NavigationEvent)) == WebNavigationEvent.Back)
+            if (e.Url.ToLower().StartsWith("hybrid://valrevik.back") || e.NavigationEvent == WebNavigationEvent.Back)
             {
                 e.Cancel = true;
                 Navigation.PopAsync();
@@ -121,7 +121,7 @@ namespace ValreVik.UIHome
             string _AppUrlStr = (string)_AppUrl;
             _AppUrlStr = _AppUrlStr.Replace("m.shop.example", Config.BaseHost);
 
-            if (_target.ToLower() == "self" || ((WebNavigationEvent)(e.NavigationEvent)) != WebNavigationEvent.NewPage)
+            if (_target.ToLower() == "self" || e.NavigationEvent != WebNavigationEvent.NewPage)
             {
                 e.Cancel = true;
                 flag = false;

@@ -34,7 +34,7 @@ namespace ValreVik.UIHome
             DefaultContent = this.mAbsoluteLayout;
             this.MainPage = page;
             scrollView.RefreshCommand = new Command(Refalsh);
-            (myNewsGrid as Layout<View>).OnClick(NewClick, true);
+            myNewsGrid.OnClick(NewClick, true);
             Loading();
             height = D.Device.GetDisplayHeight();
             scrollToTop.OnClick(() =>
@@ -94,9 +94,7 @@ namespace ValreVik.UIHome
         //请求数据
         private async System.Threading.Tasks.Task HttpRequestData()
         {
-            var cache = json_mainpage;
-            string json = await HttpTools.RequestAsync(new AppUrl("/agent/home/"));
-            cache.NewString = json;
+            json_mainpage.NewString = await HttpTools.RequestAsync(new AppUrl("/agent/home/"));
             json_mainpage.SaveCache("json_mainpage");
             DataLoadTime = DateTime.Now;
             var data = await HttpTools.RequestAsync<ResultBase<PagerModel<List<Product>>>>(new AppUrl("/agent/home/loadallproduct?pg=" + pageIndex));
@@ -169,10 +167,10 @@ namespace ValreVik.UIHome
                                 else this.myNewsLabel.Text = Message;
                             }
                             if (!string.IsNullOrEmpty(value))
-                             (this.myNewsGrid as Layout<View>).OnClick(async () => {
+                             this.myNewsGrid.OnClick(async () => {
                                 await XExtends.PushAsyncExt(this.MainPage.Navigation, value);
                             }, true);
-                            else (this.myNewsGrid as Layout<View>).OnClick(NewClick, true);//点击事件
+                            else this.myNewsGrid.OnClick(NewClick, true);//点击事件
                         }
                         //限量特卖
                         if (mainpage.data.XianLiangSyleDex != null && mainpage.data.XianLiangSyleDex.Count > 0)
@@ -211,7 +209,7 @@ namespace ValreVik.UIHome
 
                             for (int i = 0; i < mainpage.data.AdAreas.Count; i++)
                             {
-                                var img = (this.ImageAdssGrid as StackLayout).FindByName<MFastImage>("ImageAds" + mainpage.data.AdAreas[i].Sort);
+                                var img = this.ImageAdssGrid.FindByName<MFastImage>("ImageAds" + mainpage.data.AdAreas[i].Sort);
                                 img.ImageUrl = mainpage.data.AdAreas[i].Image;
                                 img.NavigationUrl = mainpage.data.AdAreas[i].Url;
                                 img.IsVisible = true;
@@ -503,8 +501,8 @@ namespace ValreVik.UIHome
                 (sl.Children[0] as Label).TextColor = Color.FromHex("#F22067");
                 (sl.Children[1] as BoxView).Color = Color.FromHex("#F22067");
 
-                (((StackLayout)this.jjksStackLayout).Children[0] as Label).TextColor = Color.FromHex("#666666");
-                (((StackLayout)this.jjksStackLayout).Children[1] as BoxView).Color = Color.White;
+                (this.jjksStackLayout.Children[0] as Label).TextColor = Color.FromHex("#666666");
+                (this.jjksStackLayout.Children[1] as BoxView).Color = Color.White;
             }, 0, 1), 0, 250, null, (d, b) =>
             {
                 sl.BackgroundColor = Color.Transparent;
@@ -523,8 +521,8 @@ namespace ValreVik.UIHome
                 (sl.Children[0] as Label).TextColor = Color.FromHex("#F22067");
                 (sl.Children[1] as BoxView).Color = Color.FromHex("#F22067");
 
-                (((StackLayout)this.zzjxStackLayout).Children[0] as Label).TextColor = Color.FromHex("#666666");
-                (((StackLayout)this.zzjxStackLayout).Children[1] as BoxView).Color = Color.White;
+                (this.zzjxStackLayout.Children[0] as Label).TextColor = Color.FromHex("#666666");
+                (this.zzjxStackLayout.Children[1] as BoxView).Color = Color.White;
             }, 0, 1), 0, 250, null, (d, b) =>
             {
                 sl.BackgroundColor = Color.Transparent;

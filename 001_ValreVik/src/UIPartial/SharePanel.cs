@@ -54,7 +54,7 @@ namespace ValreVik.UIPartial
             {
                 Text = "选择您要分享的平台, 一键分享",
                 TextColor = Color.FromHex("#666"),
-                FontSize =  (double)(Device.OnPlatform(14, 16, 16))
+                FontSize =  Device.OnPlatform(14, 16, 16)
             };
 
             var bo = new BoxView()

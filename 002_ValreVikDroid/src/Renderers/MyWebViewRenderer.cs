@@ -40,7 +40,7 @@ namespace ValreVik.Droid.Renderers
             if (h == 0)
                 return;
             var element = (XWebView)this.Element;
-            element.HeightRequest = (double)this.Control.ContentHeight;
+            element.HeightRequest = this.Control.ContentHeight;
         }
 
         private class MyJSInterface : Java.Lang.Object

@@ -52,8 +52,8 @@ namespace ValreVik.Droid.Renderers
             var layoutInflater = LayoutInflater.From(Context);
             MainFrameLayout = (FrameLayout)layoutInflater.Inflate(Resource.Layout.MyViewPager, null);
 
-            _linearLayout = (LinearLayout)MainFrameLayout.FindViewById<LinearLayout>(Resource.Id.viewGroup);
-            viewPager = (MyViewPager)MainFrameLayout.FindViewById<MyViewPager>(Resource.Id.vp);
+            _linearLayout = MainFrameLayout.FindViewById<LinearLayout>(Resource.Id.viewGroup);
+            viewPager = MainFrameLayout.FindViewById<MyViewPager>(Resource.Id.vp);
 
             SetNativeControl(MainFrameLayout);
         }
@@ -344,7 +344,7 @@ namespace ValreVik.Droid.Renderers
             {
                 CurrentColor = color;
                 var p = new LinearLayout.LayoutParams(-2, -2);
-                LayoutParameters = (Android.Views.ViewGroup.LayoutParams)new LinearLayout.LayoutParams(32, 32);
+                LayoutParameters = new LinearLayout.LayoutParams(32, 32);
             }
 
             private Android.Graphics.Paint paint;
