@@ -1,4 +1,4 @@
-// Stand-in for the shop's backend: the JSON endpoints of shared/ENDPOINTS.md, answered from the Store.
+// Stand-in for the shop's backend: the JSON endpoints the app calls, answered from the Store.
 using System;
 using System.Collections.Generic;
 using System.Linq;
