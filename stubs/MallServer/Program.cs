@@ -138,7 +138,7 @@ namespace MallServer
             }
         }
 
-        // '+' stays '+': the app does not encode; only %XX (as put by the HTTP client for Chinese) is decoded
+        // '+' stays '+': not every field the app sends is escaped; %XX (escaped text, or Chinese as the HTTP client puts it) is decoded
         static string Unescape(string s) { try { return Uri.UnescapeDataString(s); } catch { return s; } }
     }
 }
