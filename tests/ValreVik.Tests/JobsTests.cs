@@ -144,12 +144,15 @@ public class AccountJobsTests : JobTest
     public void The_status_poll_logs_out_when_the_server_says_offline_after_a_second_login()
     {
         // 像新进程那样: 本进程里之前的测试启动的应用, 其页面仍挂在静态的 OnlineListener 上, 清掉
-        typeof(RequestTask).GetField("OnlineListener", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, null);
+        var onlineListener = typeof(RequestTask).GetField("OnlineListener", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic);
+        onlineListener.SetValue(null, null);
         Start();
         Login();
         app.Tap("RightButton");
         app.Tap("安全退出");
         Login();
+        // 退出时弹走的页面不再挂着: 只剩屏幕上的首页
+        Assert.Single(((Delegate)onlineListener.GetValue(null)).GetInvocationList());
         foreach (var s in Store.Sessions.Values)
             s.Online = false;
         Xamarin.Forms.Internals.StandIn.Elapse(TimeSpan.FromSeconds(20));

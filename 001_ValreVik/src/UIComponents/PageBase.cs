@@ -19,6 +19,7 @@ namespace ValreVik.UIComponents
 		public AbsoluteLayout DefaultContent;
 		protected AbsoluteLayout FloatContent;
 		private Popup popup;
+		private EventHandler<RequestTaskEventArgs<bool>> onlineListener;
 		public PageBase()
 		{
 			BackgroundColor = Color.FromHex("#F2F2F2");
@@ -27,7 +28,7 @@ namespace ValreVik.UIComponents
 			Content = DefaultContent;
 			LblMsg = new Button { IsVisible = false, FontSize = 16, TextColor = Color.White, BackgroundColor = PhoneAccessColor, HorizontalOptions = LayoutOptions.Center, VerticalOptions = LayoutOptions.Center, Opacity = 0.8 };
 
-			RequestTask.OnlineListener += async (sender, args) =>
+			onlineListener = async (sender, args) =>
 			{
 				if (!args.Result && Navigation.NavigationStack.Contains(this))
 				{
@@ -73,6 +74,7 @@ namespace ValreVik.UIComponents
 		protected override void OnAppearing()
 		{
 			base.OnAppearing();
+			RequestTask.OnlineListener += onlineListener;
 			var SourceModel = BindingContext as BaseViewModel;
 			if (SourceModel != null)
 				SourceModel.DisplayBubbleEvent += (e, args) => DisplayBubble(args);
@@ -83,6 +85,7 @@ namespace ValreVik.UIComponents
 		protected override void OnDisappearing()
 		{
 			base.OnDisappearing();
+			RequestTask.OnlineListener -= onlineListener;
 			if (Device.OS == TargetPlatform.Android)
 				UMAnalytics.OnPause();
 		}
